@@ -1,0 +1,11 @@
+using System;
+
+namespace PM3
+{ 
+    // View Interface
+    public interface ITemplateControlView
+    {
+        // Event Handlers
+        event EventHandler buttonCloseClick;
+    }
+}
