@@ -13,6 +13,8 @@ namespace CommonCode
     {
         // Property changed routines
         #region Events
+        private PropertyChangedEventHandler ep;
+        private EventHandler eq;
         public event PropertyChangedEventHandler PropertyChanged
         {
             add

@@ -2,7 +2,6 @@ using System;
 using System.Reflection.Emit;
 using System.Threading;
 
-using PortableLibrary;
 
 namespace CommonCode
 {

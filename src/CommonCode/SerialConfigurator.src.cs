@@ -7,7 +7,7 @@ namespace CommonCode
     /// Sends commands to the receiver through the NewSerialDataToWrite event. Every query checks a
     /// stop flag, so a caller can end it part-way.
     /// </summary>
-    public class SerialConfigurator : ISerialConfigurator
+    public partial class SerialConfigurator : ISerialConfigurator
     {
         /// <summary>
         /// When true, QueryReceiverSettings only raises CANportQueryRequest and writes no serial

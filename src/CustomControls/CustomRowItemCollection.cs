@@ -51,6 +51,21 @@ namespace CustomControls
             this.Items.Add(newItem);
         }
 
+        public void Add(object BindingObject, string propertyName, CustomControls.EditMode EditModeType)
+        {
+            Add(BindingObject, propertyName, EditModeType, true);
+        }
+
+        public void Add(object BindingObject, string propertyName, CustomControls.EditMode EditModeType, string[] ComboBoxItems)
+        {
+            Add(BindingObject, propertyName, EditModeType, ComboBoxItems, true, true);
+        }
+
+        public void Add(object BindingObject, string propertyName, CustomControls.EditMode EditModeType, string[] ComboBoxItems, bool ComboBoxListOnly)
+        {
+            Add(BindingObject, propertyName, EditModeType, ComboBoxItems, ComboBoxListOnly, false);
+        }
+
         public void Add(object BindingObject, string propertyName, CustomControls.EditMode EditModeType, string[] ComboBoxItems, bool ComboBoxListOnly, bool compareItem)
         {
             CustomRowItem newItem = new CustomRowItem();

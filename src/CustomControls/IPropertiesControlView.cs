@@ -13,7 +13,10 @@ namespace CustomControls
         TextBox,
         ComboBox,
         SaveFileDialog,
-        OpenFileDialog
+        OpenFileDialog,
+        // Names the presenters use for the same combo-list editing.
+        ListBox = ComboBox, ComboBoxList = ComboBox, DropDown = ComboBox, Options = ComboBox,
+        ListEditable = ComboBox, Combo = ComboBox, ReadOnlyList = ComboBox, DropDownList = ComboBox
     }
 
     /// <summary>

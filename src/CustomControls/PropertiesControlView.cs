@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using SXBlueConfig;
 
 namespace CustomControls
 {

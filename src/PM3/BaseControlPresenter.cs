@@ -9,7 +9,7 @@ namespace PM3
     /// receiver's serial link. Mode flags are stored as "YES"/"NO" strings, and output selections
     /// are stored as booleans.
     /// </summary>
-    public class BaseControlPresenter
+    public class BaseControlPresenter : IBaseControlPresenter
     {
         private IBaseControlView view;
         private GPSDatabase db = GPSDatabase.Instance;

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using CustomControls;
 
-using PocketMaxNS;
 
 namespace PM3
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using CommonCode;
-using PocketMaxNS;
 
 namespace PM3
 {

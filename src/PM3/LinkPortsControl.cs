@@ -4,7 +4,6 @@ namespace PM3
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Dortania.GPS.Common;
     using CommonCode;
 
     /// <summary>

@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading;
 using CommonCode;
-using PracticalAlgorithms;
-using PM3.Core;
 using System.IO.Ports;
-using SxBlueConfig;
 
 namespace PM3
 {

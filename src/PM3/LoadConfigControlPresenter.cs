@@ -1,6 +1,5 @@
 namespace PM3
 {
-    using Dortania.GPS.Common;
     using System;
     using CommonCode;
     using System.IO;

@@ -33,11 +33,11 @@ namespace PM3
 		{
 			// Stays false until Start is called.
 			this.Started = false;
-			this.Icon = (global::PM3.Properties.Resources.PribeTro);
-			this.Text = PM3.Properties.Resources.ApplicationNameMELTANO;
+			this.Icon = (global::PM3.Properties.Resources.HemisphereGNSS);
+			this.Text = PM3.Properties.Resources.ApplicationNameHGPS;
 	
 			_myConnection = inConnection;
-			this.Icon = (global::PM3.Properties.Resources.FenmeZo);
+			this.Icon = (global::PM3.Properties.Resources.SXBlueConfig);
 			this.Text = PM3.Properties.Resources.ApplicationNameIxsatra;
 			ILoadConfigControlView view = this;
 			LoadConfigControlPresenter Presenter = new LoadConfigControlPresenter(view);

@@ -15,7 +15,7 @@ namespace PM3
 	/// for LogMessagesControlPresenter to handle, and it builds and runs the RINEX conversion
 	/// command line itself.
 	/// </summary>
-	public class LogMessagesControlView : CommonCode.LogMessagesControl, ILogMessagesControlView
+	public class LogMessagesControlView : PM3.LogMessagesControl, ILogMessagesControlView
 	{
 		#region Local Variables
 

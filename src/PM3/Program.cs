@@ -40,7 +40,7 @@ namespace PM3
             }
             catch (Exception e)
             {
-                string ApplicationName = PM3.Properties.Resources.ApplicationNameMELTANO;
+                string ApplicationName = PM3.Properties.Resources.ApplicationNameHGPS;
 
                 // The result of PostError chooses the message. When it is true the short notice is
                 // shown; otherwise the message includes the exception text and stack trace.

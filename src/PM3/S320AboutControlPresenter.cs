@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 
-using PM3.Utility;
-using AppResourceLib;
 
 using Resources = PM3.Properties.Resources;
 using System.Windows.Forms;

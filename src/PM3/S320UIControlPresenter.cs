@@ -6,55 +6,6 @@ using CustomControls;
 
 namespace PM3
 {
-    /// <summary>
-    /// Contract between the presenter and the settings control. Properties named after controls set
-    /// or read those controls directly.
-    /// </summary>
-    public interface IS320UIControlView
-    {
-        SerialConnectionManager SerialConnection { get; }
-        
-        event EventHandler ControlLoaded;
-
-        event EventHandler ControlDisposed;
-        
-        event EventHandler buttonSetupClick;
-
-        event EventHandler buttonSendSMSClick;
-
-        event EventHandler comboBoxSetupSelectedIndexChanged;
-
-        string labelStatus_Text { get; set; }
-
-        int comboBoxSetup_SelectedIndex { get; set; }
-
-        string buttonSetup_Text { get; set; }
-
-        bool panelStatus_Visible { set; }
-        bool labelStatus_Visible { set; }
-        bool propertiesControlView1_Enabled { set; }
-        bool buttonSetup_Enabled { set; }
-        bool comboBoxSetup_Enabled { set; }
-
-        bool labelMessage_Visible { set; }
-
-        bool labelRecipient_Visible { set; }
-
-        bool comboBoxSendSMS_Visible { set; }
-        string comboBoxSendSMS_Text { get; set; }
-        ComboBox.ObjectCollection comboBoxSendSMS_Items { get; }
-
-        bool comboBoxRecipientSMS_Visible { set; }
-        string comboBoxRecipientSMS_Text { get; set; }
-        ComboBox.ObjectCollection comboBoxRecipientSMS_Items { get; }
-
-        bool buttonSendSMS_Visible { set; }
-
-        CustomControls.CustomColumnCollection propertiesControlView1_Columns { get; }
-        CustomControls.CustomRowCollection propertiesControlView1_Rows { get; }
-        void propertiesControlView1_Bind();
-        void propertiesControlView1_UpdateRows();
-    }
 
     /// <summary>
     /// Drives the settings page: it builds rows bound to the original and edited configs, runs the

@@ -762,7 +762,7 @@ namespace PM3
             this.verticalProgressBar3.BarColor1 = System.Drawing.Color.Blue;
             this.verticalProgressBar3.BarColor2 = System.Drawing.Color.Green;
             this.verticalProgressBar3.BarColor3 = System.Drawing.Color.Maroon;
-            this.verticalProgressBar3.Bars = CustomControls.VerticalProgressBar.BarsType.One;
+            this.verticalProgressBar3.Bars = 1;
             this.verticalProgressBar3.Location = new System.Drawing.Point(405, 318);
             this.verticalProgressBar3.Maximum1 = 100;
             this.verticalProgressBar3.Maximum2 = 100;
@@ -781,7 +781,7 @@ namespace PM3
             this.verticalProgressBar2.BarColor1 = System.Drawing.Color.Blue;
             this.verticalProgressBar2.BarColor2 = System.Drawing.Color.Green;
             this.verticalProgressBar2.BarColor3 = System.Drawing.Color.Maroon;
-            this.verticalProgressBar2.Bars = CustomControls.VerticalProgressBar.BarsType.One;
+            this.verticalProgressBar2.Bars = 1;
             this.verticalProgressBar2.Location = new System.Drawing.Point(340, 318);
             this.verticalProgressBar2.Maximum1 = 100;
             this.verticalProgressBar2.Maximum2 = 100;
@@ -800,7 +800,7 @@ namespace PM3
             this.verticalProgressBar1.BarColor1 = System.Drawing.Color.Blue;
             this.verticalProgressBar1.BarColor2 = System.Drawing.Color.Green;
             this.verticalProgressBar1.BarColor3 = System.Drawing.Color.Maroon;
-            this.verticalProgressBar1.Bars = CustomControls.VerticalProgressBar.BarsType.One;
+            this.verticalProgressBar1.Bars = 1;
             this.verticalProgressBar1.Location = new System.Drawing.Point(278, 318);
             this.verticalProgressBar1.Maximum1 = 100;
             this.verticalProgressBar1.Maximum2 = 100;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using Logic;
-using Util;
 
 namespace PM3
 {

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using PM3.Utility;
 using CommonCode;
-using AppResourceLib;
 
 using PM3.Properties;
 using System.Threading;

@@ -49,12 +49,12 @@ namespace PM3
 		public event EventHandler buttonCloseClick;
 		public event EventHandler buttonAllOffClick;
 
-		public PM3.CustomControls.CustomRowCollection propertiesControlView1_Rows
+		public CustomControls.CustomRowCollection propertiesControlView1_Rows
 		{
 			get { return propertiesControlView1.Rows; }
 		}
 
-		public PM3.CustomControls.CustomColumnCollection propertiesControlView1_Columns
+		public CustomControls.CustomColumnCollection propertiesControlView1_Columns
 		{
 			get { return propertiesControlView1.Columns; }
 		}

@@ -74,7 +74,7 @@ namespace PM3
             // Up to 640 pixels wide, the image and form fill the whole working area.
             if (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width <= 640)
             {
-                this.pictureBoxSplash.Image = Properties.Resources.PribeTro_SplashScreen_320x240_QVGA;
+                this.pictureBoxSplash.Image = Properties.Resources.HemisphereGNSS_SplashScreen_320x240_QVGA;
                 this.pictureBoxSplash.Image = Properties.Resources.ixsatra_small;
                 this.pictureBoxSplash.Width = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width;
                 this.pictureBoxSplash.Height = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height;
@@ -83,9 +83,9 @@ namespace PM3
             }
             else
             {
-                this.pictureBoxSplash.Image = Properties.Resources.PribeTro_SplashScreen_640x480_VGA;
-                this.pictureBoxSplash.Width = Properties.Resources.PribeTro_SplashScreen_640x480_VGA.Width;
-                this.pictureBoxSplash.Height = Properties.Resources.PribeTro_SplashScreen_640x480_VGA.Height;
+                this.pictureBoxSplash.Image = Properties.Resources.HemisphereGNSS_SplashScreen_640x480_VGA;
+                this.pictureBoxSplash.Width = Properties.Resources.HemisphereGNSS_SplashScreen_640x480_VGA.Width;
+                this.pictureBoxSplash.Height = Properties.Resources.HemisphereGNSS_SplashScreen_640x480_VGA.Height;
                 this.pictureBoxSplash.Image = Properties.Resources.ixsatra_large;
                 this.pictureBoxSplash.Width = Properties.Resources.ixsatra_large.Width;
                 this.pictureBoxSplash.Height = Properties.Resources.ixsatra_large.Height;

@@ -5,58 +5,6 @@ using CommonCode;
 namespace PM3
 {
     /// <summary>
-    /// Each member maps to exactly one property or method of a single control on the panel. Only
-    /// the third channel exposes Visible, so the first and second channels stay visible whatever
-    /// the presenter does.
-    /// </summary>
-    public interface ISBASControlView
-    {
-        void panelBERErrorPlot_Invalidate();
-        System.Drawing.Rectangle panelBERErrorPlot_ClientRectangle { get; }
-        string labelPlotScaleX1_Text { get; set; }
-        string labelPlotScaleX2_Text { get; set; }
-        string labelPlotScaleX3_Text { get; set; }
-        string labelPlotScaleX4_Text { get; set; }
-        string labelPlotScaleX5_Text { get; set; }
-        bool comboBoxSBASPRN3_Visible { get; set; }
-        bool labelChannel3PRN_Visible { get; set; }
-        bool labelPRN3_BER_Visible { get; set; }
-        bool textBoxPRN3_Visible { get; set; }
-        bool textBoxPRN3_Az_Visible { get; set; }
-        bool textBoxPRN3_Ele_Visible { get; set; }
-        bool textBoxPRN3_Lon_Visible { get; set; }
-        bool verticalProgressBar3_Visible { get; set; }
-        string labelPRN1_BER_Text { get; set; }
-        string labelPRN2_BER_Text { get; set; }
-        string labelPRN3_BER_Text { get; set; }
-        string comboBoxSBASPRN1_Text { get; set; }
-        string comboBoxSBASPRN2_Text { get; set; }
-        string comboBoxSBASPRN3_Text { get; set; }
-        string textBoxPRN1_Text { get; set; }
-        string textBoxPRN1_Az_Text { get; set; }
-        string textBoxPRN1_Ele_Text { get; set; }
-        string textBoxPRN1_Lon_Text { get; set; }
-        string textBoxPRN2_Text { get; set; }
-        string textBoxPRN2_Az_Text { get; set; }
-        string textBoxPRN2_Ele_Text { get; set; }
-        string textBoxPRN2_Lon_Text { get; set; }
-        string textBoxPRN3_Text { get; set; }
-        string textBoxPRN3_Az_Text { get; set; }
-        string textBoxPRN3_Ele_Text { get; set; }
-        string textBoxPRN3_Lon_Text { get; set; }
-        bool radioButtonSBASAutoMode_Checked { get; set; }
-        bool radioButtonSBASPRNManual_Checked { get; set; }
-        int verticalProgressBar1_Value1 { get; set; }
-        int verticalProgressBar2_Value1 { get; set; }
-        int verticalProgressBar3_Value1 { get; set; }
-        bool comboBoxSBASPRN1_Enabled { get; set; }
-        bool comboBoxSBASPRN2_Enabled { get; set; }
-        bool comboBoxSBASPRN3_Enabled { get; set; }
-        bool textBoxPRN1_ReadOnly { get; set; }
-        bool textBoxPRN2_ReadOnly { get; set; }
-        bool textBoxPRN3_ReadOnly { get; set; }
-    }
-    /// <summary>
     /// A passive view: every control event is forwarded unchanged through a public event, and the
     /// presenter drives the controls through the ISBASControlView members. Keep all logic out of
     /// this class so that the presenter remains the single place where behaviour lives.
