@@ -333,7 +333,10 @@ namespace CommonCode
                         OnQuerySettings(ref StopReadingSocketData);
 
                         if(!StopReadingSocketData)
+                        {
                             OnConnected();
+                            return;
+                        }
                     }
                 }
             }

@@ -49,7 +49,7 @@ namespace CommonCode
                 }
                 else
                 {
-                    OnWriteLine(Prefix + "$JDIFF,TYPE" + db.DataRxConfig.DiffType + Suffix);
+                    OnWriteLine(Prefix + "$JDIFF,TYPE," + db.DataRxConfig.DiffType + Suffix);
                     db.SaveStatusString = "Change Diff Type to " + db.DataRxConfig.DiffType;
                     Thread.Sleep(iPauseTime);
                 }

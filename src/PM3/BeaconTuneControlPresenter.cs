@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Timers;
 using CommonCode;
 using System.IO;
+using System.Globalization;
 
 namespace PM3
 {
@@ -36,6 +37,75 @@ namespace PM3
 
             view.buttonTuneDatabaseClick += new EventHandler(view_buttonTuneDatabaseClick);
             view.buttonTuneNameClick += new EventHandler(view_buttonTuneNameClick);
+        }
+
+        /// <summary>
+        /// Reads the station list shipped beside the program, BeaconStations.csv: a header line,
+        /// then one station a line as region,country,station,frequency (kHz),bit rate (bps). File
+        /// order is kept, and the region combo is filled in the same order as Regions, so the
+        /// combo indices pick the station in TuneStationByName. A bit rate of 0 tunes the rate
+        /// automatically.
+        /// </summary>
+        void view_ControlLoaded(object sender, EventArgs e)
+        {
+            // The designer's sample regions are replaced, because each combo index must match
+            // Regions.
+            view.comboBoxRegion_Items.Clear();
+
+            string filename = Path.Combine(Application.StartupPath, "BeaconStations.csv");
+            if (!File.Exists(filename))
+            {
+                return;
+            }
+
+            using (StreamReader sr = new StreamReader(filename))
+            {
+                // The first line holds the column names.
+                string str = sr.ReadLine();
+
+                while ((str = sr.ReadLine()) != null)
+                {
+                    string[] fields = str.Split(',');
+                    // Blank or short lines are skipped.
+                    if (fields.Length < 5)
+                    {
+                        continue;
+                    }
+
+                    Region R = null;
+                    foreach (Region r in Regions)
+                    {
+                        if (r.RegionName == fields[0].Trim())
+                            R = r;
+                    }
+                    if (R == null)
+                    {
+                        R = new Region();
+                        R.RegionName = fields[0].Trim();
+                        Regions.Add(R);
+                        view.comboBoxRegion_Items.Add(R.RegionName);
+                    }
+
+                    Country C = null;
+                    foreach (Country c in R.Countries)
+                    {
+                        if (c.CountryName == fields[1].Trim())
+                            C = c;
+                    }
+                    if (C == null)
+                    {
+                        C = new Country();
+                        C.CountryName = fields[1].Trim();
+                        R.Countries.Add(C);
+                    }
+
+                    C.Stations.Add(R.Countries.IndexOf(C));
+                    Station S = C.Stations[C.Stations.Count - 1];
+                    S.Name = fields[2].Trim();
+                    S.Frequency = float.Parse(fields[3].Trim(), CultureInfo.InvariantCulture);
+                    S.BitRate = int.Parse(fields[4].Trim(), CultureInfo.InvariantCulture);
+                }
+            }
         }
 
         #region Commands

@@ -64,6 +64,7 @@ namespace PM3
         private SetupPortUControlView SetupPortUTabControl;
         private TerminalControlView TerminalTabControl;
         private PM3.Controls.NtripClientControl NtripTabControl; 
+        private PM3.Controls.miniVTestControl miniVTestTabControl;
 
         // tab pages - they appear sorted by their control type.
         private TabPage AboutTabPage;
@@ -95,6 +96,7 @@ namespace PM3
         private TabPage SetupPortUTabPage;
         private TabPage TerminalTabPage;
         private TabPage NtripTabPage; 
+        private TabPage miniVTestTabPage;
         #endregion
 
         // form cancel in order to do a proper disconnection, save settings, stop loggin, ...
@@ -1371,6 +1373,19 @@ namespace PM3
         // miniV - CAN test
         private void ShowminiVTestControl()
         {
+            if (!LoadedControls.Contains(controlTypes.miniVControlView))
+            {
+                miniVTestTabControl = new PM3.Controls.miniVTestControl(mySerialConnection);
+                miniVTestTabControl.Name = "miniV - Test";
+                miniVTestTabControl.Visible = true;
+                miniVTestTabControl.Location = new System.Drawing.Point(0, 0);
+                miniVTestTabControl.Dock = DockStyle.Fill;
+                miniVTestTabControl.buttonCloseClick += new EventHandler(Control_Close);
+                miniVTestTabPage = new TabPage();
+                miniVTestTabPage.Text = miniVTestTabControl.Name;
+                miniVTestTabPage.Controls.Add(this.miniVTestTabControl);
+                AddTabPage(miniVTestTabPage, controlTypes.miniVControlView);
+            }
         }
 
         // UHF Radio Control
