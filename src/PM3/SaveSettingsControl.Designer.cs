@@ -185,7 +185,6 @@ namespace PM3
             this.Controls.Add(this.buttonSwapApps);
             this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.panelStatus);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SaveSettingsControl";

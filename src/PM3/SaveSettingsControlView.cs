@@ -43,7 +43,7 @@ namespace PM3
 		{
             _myConnection = inConnection;
 
-            this.Icon = Resources.PribeTro;
+            this.Icon = Resources.HemisphereGNSS;
             this.Text = Resources.ApplicationNameHGPS;
 
             // These assignments replace the icon and title set just above, so only this second

@@ -37,11 +37,13 @@ import sys
 import threading
 import time
 
-STR_TAIL = "0;GPS+GLO;local;XXX;0.00;0.00;1;0;caster stand-in;none;B;N;0;"
+PRINT_LOCK = threading.Lock()
+STR_TAIL = "2;GPS+GLO;local;XXX;0.00;0.00;1;0;caster stand-in;none;B;N;0;"
 
 
 def log(text):
-    print(time.strftime("%H:%M:%S ") + text, flush=True)
+    with PRINT_LOCK:
+        print(time.strftime("%H:%M:%S ") + text, flush=True)
 
 
 class Mount:
@@ -116,7 +118,7 @@ class CasterHandler(socketserver.BaseRequestHandler):
             except (ValueError, UnicodeDecodeError):
                 pass
         if user != self.server.user or password != self.server.password:
-            log("%s: client of %s refused, user %r with a wrong or missing password: 401" % (peer, name, user))
+            log("%s: client of %s refused, wrong user or password (user %r): 401" % (peer, name, user))
             sock.sendall(b"HTTP/1.0 401 Unauthorized\r\nWWW-Authenticate: Basic realm=\"/" + name.encode("ascii") +
                          b"\"\r\nContent-Type: text/html\r\nConnection: close\r\n\r\n401 Unauthorized\r\n")
             return
@@ -166,7 +168,7 @@ class CasterHandler(socketserver.BaseRequestHandler):
         sock.sendall(b"ICY 200 OK\r\n")
         log("%s: source of %s connected" % (peer, name))
         total = 0
-        last = time.time()
+        last = 0
         try:
             chunk = rest
             while True:
