@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace PM3
+{
+    /// <summary>
+    /// Layout only: the derived view wires up the controls.
+    /// </summary>
+    public partial class SatellitesControl : UserControl
+    {
+        public SatellitesControl()
+        {
+            InitializeComponent();
+        }
+    }
+}
