@@ -7,4 +7,4 @@ export MONO_IOMAP=all
 dotnet build tests/PM3.Tests -c Release -nologo -v q
 packages="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')"
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/PM3.Tests/bin/Release/net48/PM3.Tests.dll -noshadow "$@"
+    tests/PM3.Tests/bin/Release/net48/PM3.Tests.dll -noshadow -noappdomain "$@"

@@ -98,7 +98,6 @@ namespace PM3
             this.ClientSize = new System.Drawing.Size(708, 526);
             this.Controls.Add(this.pictureBoxClose);
             this.Controls.Add(this.tabControl1);
-            this.Menu = this.mainMenuPocketMax;
             this.Name = "MainFormView";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxClose)).EndInit();
