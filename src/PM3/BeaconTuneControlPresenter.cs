@@ -52,7 +52,7 @@ namespace PM3
             // Regions.
             view.comboBoxRegion_Items.Clear();
 
-            string filename = Path.Combine(Application.StartupPath, "BeaconStations.csv");
+            string filename = Path.Combine(Path.GetDirectoryName(typeof(BeaconTuneControlPresenter).Assembly.Location), "BeaconStations.csv");
             if (!File.Exists(filename))
             {
                 return;

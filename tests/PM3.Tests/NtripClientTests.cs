@@ -1,0 +1,91 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using CommonCode;
+using PM3.Controls;
+using Xunit;
+
+namespace PM3.Tests
+{
+    public class NtripClientTests
+    {
+        /// <summary>
+        /// The client downloads the caster's source table into its mount list, connects to the
+        /// first mount and passes what that mount's source uploads on to the receiver.
+        /// </summary>
+        [Fact]
+        public void ClientListsTheMountsAndPassesTheStreamToTheReceiver()
+        {
+            byte[] corrections = Enumerable.Range(0, 200).Select(i => (byte)(0xD3 ^ i)).ToArray();
+            GPSDatabase.Instance.Latitude = 51.0421;
+            GPSDatabase.Instance.Longitude = -114.0719;
+            var rx = new ByteRecordingStream();
+            string[] mounts = null;
+
+            using (var caster = new Stub("stubs/caster/caster.py", "--mount RTCM3:RTCM3 --mount CMR:CMR"))
+            using (var source = new TcpClient())
+            {
+                source.Connect(IPAddress.Loopback, caster.Port);
+                NetworkStream upload = source.GetStream();
+                upload.ReadTimeout = 5000;
+                byte[] request = Encoding.ASCII.GetBytes("SOURCE source /RTCM3\r\nSource-Agent: test\r\n\r\n");
+                upload.Write(request, 0, request.Length);
+                byte[] reply = new byte[64];
+                Assert.StartsWith("ICY 200 OK", Encoding.ASCII.GetString(reply, 0, upload.Read(reply, 0, reply.Length)));
+
+                // The control's socket calls block its thread (the source table is read until
+                // ENDSOURCETABLE comes), so it runs on a thread of its own with a time limit.
+                Exception failure = null;
+                var user = new Thread(() =>
+                {
+                    try
+                    {
+                        var control = new NtripClientControl(rx.Connection);
+                        Ui.Find<TextBox>(control, "textBoxClientIPAddress").Text = "127.0.0.1";
+                        Ui.Find<TextBox>(control, "textBoxClientPort").Text = caster.Port.ToString();
+                        Ui.Find<TextBox>(control, "textBoxClientUsername").Text = "user";
+                        Ui.Find<TextBox>(control, "textBoxClientPassword").Text = "pass";
+                        Ui.Find<ComboBox>(control, "comboBoxSendGGA").SelectedIndex = 0;
+                        Ui.Click(control, "buttonDownloadSourceTable");
+                        mounts = Ui.Find<ComboBox>(control, "comboBoxMountPoints").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+
+                        Ui.Click(control, "buttonStartNTRIPClient");
+                        try
+                        {
+                            upload.Write(corrections, 0, corrections.Length);
+                            var clock = Stopwatch.StartNew();
+                            while (rx.Bytes.Count < corrections.Length && clock.ElapsedMilliseconds < 10000)
+                            {
+                                Application.DoEvents();
+                                Thread.Sleep(50);
+                            }
+                        }
+                        finally
+                        {
+                            if (Ui.Find<Button>(control, "buttonStartNTRIPClient").Text == "Disconnect Client")
+                                Ui.Click(control, "buttonStartNTRIPClient");
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                });
+                user.IsBackground = true;
+                user.SetApartmentState(ApartmentState.STA);
+                user.Start();
+                Assert.True(user.Join(30000), "the NTRIP client did not finish within 30 s");
+                if (failure != null)
+                    throw new Exception("NTRIP client failed", failure);
+            }
+
+            Assert.Equal(new[] { "RTCM3", "CMR" }, mounts.Select(m => m.Split(';')[0]));
+            Assert.Equal(corrections, rx.Bytes.ToArray());
+        }
+    }
+}
