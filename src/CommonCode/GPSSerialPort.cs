@@ -73,7 +73,6 @@ namespace CommonCode
 			this.serialPort.Handshake = Handshake.None;
 			this.serialPort.WriteTimeout = 1000;
 			this.serialPort.ReadTimeout = 1000;
-			this.serialPort.DiscardNull = false;
 			this.ConnectionType = 0;
 		}
 
@@ -299,8 +298,6 @@ namespace CommonCode
 				// timeouts.
 				this.serialPort.WriteTimeout = -1;
 				this.serialPort.ReadTimeout = -1;
-				this.serialPort.ReceivedBytesThreshold = 1;
-				this.serialPort.DiscardNull = false;
 				this.serialPort.PortName = PortName;
 				this.serialPort.BaudRate = BaudRate;
 				this.db.SerialPortName = PortName;
