@@ -28,6 +28,8 @@
 #   on a pty makes it work.
 #   The serial side writes a CRLF before each command and may send $JOFF (Recovery) or try each baud
 #   rate (Auto-Baud); all are answered. Raw bytes from the program (corrections) are counted, not parsed.
+#   Mono's SerialPort can't open a pty by itself (it reads modem lines a pty lacks): start the program
+#   with LD_PRELOAD of stubs/receiver/ptyshim.c built as its header says.
 #
 # Which tabs a connection gets (see --help): --kind picks the control version ($>JVERSION) and the
 # engine ($>JT): plain has no control board (ports A, B, C), rv / vector give A, B, rv3 / vs3 add U,
