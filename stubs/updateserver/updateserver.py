@@ -3,12 +3,12 @@
 # talks to, neither of which can be had here.
 #
 # It answers, by path and whatever the host:
-#   GET  /download/PocketMAX3/Desktop/PM3Desktop.application
+#   GET  <any path>.application
 #        the update manifest: an asmv1:assembly element whose assemblyIdentity child has
 #        name="<NAME>.application" and version="<VERSION>" (name before version, as the code reads them)
-#   GET  /download/PocketMAX3/Desktop/Application Files/<NAME>_<a>_<b>_<c>_<d>/<NAME>_v<a>.<b>.<c>.<d>.msi
+#   GET  <any path>/<NAME>_<a>_<b>_<c>_<d>/<NAME>_v<a>.<b>.<c>.<d>.msi
 #        the installer check made when the user accepts the update: 200 OK with a small placeholder body
-#   POST /gdform.php
+#   POST <any path>
 #        the error report of PostError (and the feedback of PostFeedback): its body is printed, 200 OK
 # Anything else gets 404. Every request is printed.
 #
@@ -30,8 +30,6 @@ import time
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import unquote, urlsplit
 
-MANIFEST_PATH = "/download/PocketMAX3/Desktop/PM3Desktop.application"
-REPORT_PATH = "/gdform.php"
 
 MANIFEST = """<?xml version="1.0" encoding="utf-8"?>
 <asmv1:assembly manifestVersion="1.0" xmlns:asmv1="urn:schemas-microsoft-com:asm.v1" xmlns="urn:schemas-microsoft-com:asm.v2">
@@ -64,11 +62,11 @@ class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         host, path = self.target()
         server = self.server
-        if path == MANIFEST_PATH:
+        if path.endswith(".application"):
             log("GET %s%s: manifest, %s.application version %s" % (host, path, server.name, server.version))
             self.reply(200, (MANIFEST % (server.name, server.version)).encode("utf-8"),
                        "application/x-ms-application")
-        elif path == server.installer_path:
+        elif path.endswith(server.installer_path):
             log("GET %s%s: installer (placeholder)" % (host, path))
             self.reply(200, b"installer stand-in\r\n", "application/octet-stream")
         else:
@@ -78,14 +76,10 @@ class Handler(BaseHTTPRequestHandler):
     def do_POST(self):
         host, path = self.target()
         body = self.rfile.read(int(self.headers.get("Content-Length", 0)))
-        if path == REPORT_PATH:
-            log("%s %s%s: report of %d bytes (%s):\n%s\n---- end of report" %
-                (self.command, host, path, len(body), self.headers.get("Content-Type", ""),
-                 body.decode("ascii", "replace")))
-            self.reply(200, b"OK\r\n")
-        else:
-            log("%s %s%s: 404" % (self.command, host, path))
-            self.reply(404, b"not found\r\n")
+        log("%s %s%s: report of %d bytes (%s):\n%s\n---- end of report" %
+            (self.command, host, path, len(body), self.headers.get("Content-Type", ""),
+             body.decode("ascii", "replace")))
+        self.reply(200, b"OK\r\n")
 
     # The code sets Method = "post"; Mono sends it as POST, a runtime that sends it as written is served too.
     do_post = do_POST
@@ -104,7 +98,7 @@ def main():
     server.name = args.name
     server.version = args.version
     parts = args.version.split(".")
-    server.installer_path = "/download/PocketMAX3/Desktop/Application Files/%s_%s/%s_v%s.msi" % (
+    server.installer_path = "/%s_%s/%s_v%s.msi" % (
         args.name, "_".join(parts), args.name, args.version)
     log("update server stand-in on 127.0.0.1:%d (use http_proxy=http://127.0.0.1:%d), offering %s version %s" %
         (args.port, args.port, args.name, args.version))
