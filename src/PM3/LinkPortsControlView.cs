@@ -29,6 +29,8 @@ namespace PM3
 
         #region Data Members
         GPSDatabase db = CommonCode.GPSDatabase.Instance;
+        // Mono's SerialPort never raises DataReceived, so this timer polls the link port instead.
+        System.Windows.Forms.Timer timerLinkRead = new System.Windows.Forms.Timer();
 
         #endregion
 
@@ -62,28 +64,30 @@ namespace PM3
             // being built receive this call.
             if (ControlLoaded != null) { ControlLoaded(this, new EventArgs()); }
 
-            serialPortLink.DataReceived += new SerialDataReceivedEventHandler(serialPortLink_DataReceived);
+            timerLinkRead.Interval = 100;
+            timerLinkRead.Tick += delegate { serialPortLink_DataReceived(serialPortLink, null); };
+            timerLinkRead.Start();
         }
 
 
 
         /// <summary>
-        /// SerialPort raises this on a worker thread, not the UI thread. The IsOpen check covers
-        /// the event arriving after DisconnectLinkPort has closed the port.
+        /// timerLinkRead runs this on the UI thread. The IsOpen check covers a tick arriving
+        /// after DisconnectLinkPort has closed the port.
         /// </summary>
         void serialPortLink_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             if ((serialPortLink != null) && (serialPortLink.IsOpen) && (serialPortLink.BytesToRead > 0))
             {
-                // Snapshot of the count. Bytes arriving after this line wait for the next event.
+                // Snapshot of the count. Bytes arriving after this line wait for the next tick.
                 int len = serialPortLink.BytesToRead;
                 byte[] bytes = new byte[len];
                 serialPortLink.Read(bytes, 0, len);
 
                 if (db.LinkInput)  // Debugging command from Link screen
                 {
-                    // Forwarding to the receiver happens on this worker thread, before the text is
-                    // queued for display.
+                    // Forwarding to the receiver happens here, before the text is queued for
+                    // display.
                     SerialConnection.Stream.WriteBytes(bytes, len);
                 }
                 lock (db.LinkData)  // Block thread if previous string still in use
@@ -169,11 +173,6 @@ namespace PM3
                 serialPortLink.StopBits = StopBits.One;
                 serialPortLink.Parity = Parity.None;
                 serialPortLink.Handshake = Handshake.None;
-                // A threshold of 1 raises DataReceived as soon as any byte arrives, so the display
-                // and forwarding see small chunks.
-                serialPortLink.ReceivedBytesThreshold = 1;
-                // Zero bytes are kept, so they are forwarded and displayed unchanged.
-                serialPortLink.DiscardNull = false;
                 serialPortLink.NewLine = "\r\n";
                 serialPortLink.PortName = sPortName;
                 serialPortLink.BaudRate = Int32.Parse(sBaudRate);
@@ -210,6 +209,7 @@ namespace PM3
 
         private void LinkPortsControlView_Disposed(object sender, System.EventArgs e)
         {
+            timerLinkRead.Dispose();
             if (ControlDisposed != null) { ControlDisposed(sender, e); }
         }
 

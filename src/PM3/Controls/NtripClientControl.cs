@@ -765,7 +765,12 @@ namespace PM3.Controls
             // Height is written with three decimals, for example 123.4567 becomes "123.457".
             string sheight = db.Height.ToString("0.000");
 
-            string sGGA = "$GPGGA,000000.00," + slat + slong + ",W,1,4,1.0," + sheight + ",M,0,M,0,0*42\r\n";
+            string sGGA = "GPGGA,000000.00," + slat + slong + "1,4,1.0," + sheight + ",M,0,M,0,0";
+            // The checksum is the XOR of every character between '$' and '*'.
+            int iChecksum = 0;
+            foreach (char c in sGGA)
+                iChecksum ^= c;
+            sGGA = "$" + sGGA + "*" + iChecksum.ToString("X2") + "\r\n";
 
             PocketMaxRegistryHandler.Instance.DMSTypeIndex = nOld;
 
