@@ -323,8 +323,8 @@ namespace CommonCode
         }
         public bool edifOK
         {
-            get;
-            set;
+            get { return _myedifOK; }
+            set { _myedifOK = value; }
         }
 
         public int iARMStatus

@@ -1353,9 +1353,9 @@ namespace CommonCode
                         // For Omnistar, fields 1-6 carry sent frequency, used frequency, baud,
                         // longitude, elevation and azimuth, each as key=value.
                         string[] freqsent = str[1].Split("=".ToCharArray());
-                        db.Omnistar_FreqSent = float.Parse(freqsent[1], cr.defaultNFI);
+                        db.Omnistar_FreqSent = double.Parse(freqsent[1], cr.defaultNFI);
                         string[] frequsd = str[2].Split("=".ToCharArray());
-                        db.Omnistar_FreqUsed = float.Parse(frequsd[1], cr.defaultNFI);
+                        db.Omnistar_FreqUsed = double.Parse(frequsd[1], cr.defaultNFI);
                         string[] Baud = str[3].Split("=".ToCharArray());
                         db.Omnistar_baud = int.Parse(Baud[1], cr.defaultNFI);
                         string[] Longitude = str[4].Split("=".ToCharArray());
