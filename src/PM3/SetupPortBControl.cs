@@ -1,13 +1,13 @@
-using System.Windows.Forms;
-
 namespace PM3
 {
-    public partial class SetupPortBControl : UserControl
+    /// <summary>
+    /// Port B's layout is port A's: the title, the close and All Off buttons and the properties grid.
+    /// </summary>
+    public class SetupPortBControl : SetupPortAControl
     {
         public SetupPortBControl()
         {
-            // Every designer-created control field stays null until this runs.
-            InitializeComponent();
+            labelTitle.Text = "Setup - Port B";
         }
     }
 }

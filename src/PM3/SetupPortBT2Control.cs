@@ -1,13 +1,13 @@
-using System.Windows.Forms;
-
 namespace PM3
 {
-    public partial class SetupPortBT2Control : UserControl
+    /// <summary>
+    /// Port BT2's layout is port A's: the title, the close and All Off buttons and the properties grid.
+    /// </summary>
+    public class SetupPortBT2Control : SetupPortAControl
     {
         public SetupPortBT2Control()
         {
-            // Every designer-created control field stays null until this runs.
-            InitializeComponent();
+            labelTitle.Text = "Setup - Port BT2";
         }
     }
 }

@@ -1,13 +1,13 @@
-using System.Windows.Forms;
-
 namespace PM3
 {
-    public partial class SetupPortCControl : UserControl
+    /// <summary>
+    /// Port C's layout is port A's: the title, the close and All Off buttons and the properties grid.
+    /// </summary>
+    public class SetupPortCControl : SetupPortAControl
     {
         public SetupPortCControl()
         {
-            // Every designer-created control field stays null until this runs.
-            InitializeComponent();
+            labelTitle.Text = "Setup - Port C";
         }
     }
 }
