@@ -202,7 +202,7 @@ namespace CommonCode
                             byteStream.Seek(0, SeekOrigin.Begin);
                             OnConnected();
                         }
-                        catch (System.IO.IOException ex)
+                        catch (Exception ex)
                         {
                             MessageBox.Show("Error: Could not read demo file. " + ex.Message + "\r\n" + ex.InnerException);
                             StopReadingDemoData = true;

@@ -307,9 +307,9 @@ namespace CommonCode
         /// </summary>
         private void ProcessData()
         {
+            int frameEnd = -1;
             try
             {
-                int frameEnd = -1;
                 int frameStart = GetStartPosition(0, serialByteBuffer);
                 MessageType messageType = GetMessageType(frameStart, serialByteBuffer);
                 int frameTail = GetEndPosition(frameStart, messageType, serialByteBuffer);
@@ -389,6 +389,9 @@ namespace CommonCode
             }
             catch (Exception)
             {
+                // The frame whose handler threw goes too, or it would throw again on every call.
+                if (frameEnd > 0)
+                    serialByteBuffer.Remove(0, frameEnd);
             }
         }
 
