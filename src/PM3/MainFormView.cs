@@ -60,14 +60,14 @@ namespace PM3
             this.tabControl1.Location = new System.Drawing.Point(0, 0);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(688, 526);
+            this.tabControl1.Size = new System.Drawing.Size(708, 526);
             this.tabControl1.TabIndex = 0;
             // 
             // pictureBoxClose
             // 
             this.pictureBoxClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.pictureBoxClose.BackColor = System.Drawing.Color.Firebrick;
-            this.pictureBoxClose.Location = new System.Drawing.Point(690, 2);
+            this.pictureBoxClose.Location = new System.Drawing.Point(710, 2);
             this.pictureBoxClose.Name = "pictureBoxClose";
             this.pictureBoxClose.Size = new System.Drawing.Size(16, 16);
             this.pictureBoxClose.TabIndex = 1;
@@ -97,7 +97,7 @@ namespace PM3
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(708, 526);
+            this.ClientSize = new System.Drawing.Size(728, 526);
             this.Controls.Add(this.pictureBoxClose);
             this.Controls.Add(this.tabControl1);
             this.Name = "MainFormView";
