@@ -125,7 +125,7 @@ namespace PM3.Tests
 
             using (var view = new SBASControlView(rx.Connection))
             {
-                Assert.True(UiWait.Until(() => Ui.Find<TextBox>(view, "textBoxPRN2").Text == "138", 3000), "the PRNs were not shown");
+                Assert.True(Ui.Until(() => Ui.Find<TextBox>(view, "textBoxPRN2").Text == "138", 3000), "the PRNs were not shown");
                 rx.Lines.Clear();
                 Ui.Find<RadioButton>(view, "radioButtonSBASPRNManual").Checked = true;
                 Ui.Find<RadioButton>(view, "radioButtonSBASAutoMode").Checked = true;
@@ -144,7 +144,7 @@ namespace PM3.Tests
 
             using (var view = new RTKControlView(rx.Connection))
             {
-                Assert.True(UiWait.Until(() => Ui.Find<TextBox>(view, "textBoxDistanceToBase").Text == "1697.2", 8000),
+                Assert.True(Ui.Until(() => Ui.Find<TextBox>(view, "textBoxDistanceToBase").Text == "1697.2", 8000),
                     "distance shown: " + Ui.Find<TextBox>(view, "textBoxDistanceToBase").Text);
             }
         }
@@ -196,23 +196,6 @@ namespace PM3.Tests
             var image = (Bitmap)Ui.Find<PictureBox>(view, "pictureBoxeDifLED").Image;
             Color c = image.GetPixel(image.Width / 2, image.Height / 2);
             return c.G > c.R ? "green" : c.R > c.G ? "red" : c.ToString();
-        }
-    }
-
-    /// <summary>Runs the message loop, so the tabs' timers tick, until a condition holds.</summary>
-    internal static class UiWait
-    {
-        public static bool Until(Func<bool> done, int timeoutMs)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (clock.ElapsedMilliseconds > timeoutMs)
-                    return false;
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
         }
     }
 }

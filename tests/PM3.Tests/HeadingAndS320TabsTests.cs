@@ -20,7 +20,7 @@ namespace PM3.Tests
 
             using (var view = new HeadingStatusControlView())
             {
-                Assert.True(UiWait.Until(() => Ui.Find<TextBox>(view, "textBoxHeading").Text == "95.07", 3000),
+                Assert.True(Ui.Until(() => Ui.Find<TextBox>(view, "textBoxHeading").Text == "95.07", 3000),
                     "heading shown: " + Ui.Find<TextBox>(view, "textBoxHeading").Text);
                 Assert.Equal("1.94", Ui.Find<TextBox>(view, "textBoxPitch").Text);
                 Assert.Equal("1.02", Ui.Find<TextBox>(view, "textBoxRoll").Text);

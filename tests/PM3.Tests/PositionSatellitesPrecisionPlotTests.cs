@@ -25,14 +25,8 @@ namespace PM3.Tests
         public VectorReceiverConnection()
         {
             Receiver = new Stub("stubs/receiver/receiver.py", "--kind vector --lat 45.5 --lon -75.25 --height 100");
-            Monitoring.WaitFor(() => Said("listening on"), 5000, "the receiver does not listen");
-            var factory = new SocketFactory();
-            factory.SetConnection("127.0.0.1", Receiver.Port.ToString());
-            Connection = factory.GetSerialConnection();
-            bool connected = false;
-            Connection.Stream.Connected += delegate { connected = true; };
-            Connection.Stream.Open();
-            Monitoring.WaitFor(() => connected, 20000, "the receiver did not connect");
+            Assert.True(Ui.Until(() => Said("listening on"), 5000), "the receiver does not listen");
+            Connection = Receiver.Connect();
 
             GPSDatabase db = GPSDatabase.Instance;
             db.StoreOriginalReceiverConfig();
@@ -80,14 +74,14 @@ namespace PM3.Tests
                 using (Form form = Show(new PositionControlView(rx.Connection)))
                 {
                     Control view = form.Controls[0];
-                    Monitoring.WaitFor(() => Cell(view, "Sats Used", 1) != "0" && Cell(view, "Date", 1) != "", 5000, "no fix shown");
+                    Assert.True(Ui.Until(() => Cell(view, "Sats Used", 1) != "0" && Cell(view, "Date", 1) != "", 5000), "no fix shown");
 
                     Choose(view, "Time", "UTC");
                     Choose(view, "Latitude", "DDD");
                     Choose(view, "Height", "ft");
                     Choose(view, "Speed", "km/h");
                     Choose(view, "Precision", "2σ (95%)");
-                    Monitoring.Pump(600);
+                    Ui.For(600);
 
                     DateTime utc = DateTime.ParseExact(Cell(view, "Date", 1) + " " + Cell(view, "Time", 1), "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
                     Assert.InRange((DateTime.UtcNow - utc).TotalSeconds, -2, 5);
@@ -128,8 +122,8 @@ namespace PM3.Tests
             using (Form form = Show(new SatellitesControlView(rx.Connection)))
             {
                 Control view = form.Controls[0];
-                Monitoring.WaitFor(() => Ui.Find<TextBox>(view, "textBoxGNSSTracked").Text != "0" && Headers(view, "vProgressBarGPS", 1, 12).Length > 0, 5000, "no satellites shown");
-                Monitoring.Pump(1100);
+                Assert.True(Ui.Until(() => Ui.Find<TextBox>(view, "textBoxGNSSTracked").Text != "0" && Headers(view, "vProgressBarGPS", 1, 12).Length > 0, 5000), "no satellites shown");
+                Ui.For(1100);
 
                 int[] prns = db.PRN.Take(16).Where(p => p > 0).ToArray();
                 Assert.Equal(prns.Where(p => p < 64).OrderBy(p => p), Headers(view, "vProgressBarGPS", 1, 12).OrderBy(p => p));
@@ -138,7 +132,7 @@ namespace PM3.Tests
                 TabControl snrTabs = Ui.Find<TabControl>(view, "tabControlSNRBars");
                 Assert.Equal(new[] { "GPS", "GLONASS" }, snrTabs.TabPages.Cast<TabPage>().Select(p => p.Text));
                 snrTabs.SelectedIndex = 1;
-                Monitoring.Pump(100);
+                Ui.For(100);
                 Assert.Equal(db.GLOPRN.Where(p => p > 0).OrderBy(p => p), Headers(view, "vProgressBarGLONASS", 1, 16).OrderBy(p => p));
 
                 Bitmap sky = Draw(Ui.Find<Panel>(view, "panelSatellitePolarPlot"));
@@ -149,9 +143,9 @@ namespace PM3.Tests
                 RadioButton slave = Ui.Find<RadioButton>(view, "radioButtonSlave");
                 Assert.True(slave.Visible);
                 slave.PerformClick();
-                Monitoring.WaitFor(() => rx.Said("antenna: 0 -> 1"), 3000, "the receiver did not switch to the second antenna");
+                Assert.True(Ui.Until(() => rx.Said("antenna: 0 -> 1"), 3000), "the receiver did not switch to the second antenna");
                 Ui.Find<RadioButton>(view, "radioButtonMaster").PerformClick();
-                Monitoring.WaitFor(() => rx.Said("antenna: 1 -> 0"), 3000, "the receiver did not switch back to the first antenna");
+                Assert.True(Ui.Until(() => rx.Said("antenna: 1 -> 0"), 3000), "the receiver did not switch back to the first antenna");
             }
         }
 
@@ -168,7 +162,7 @@ namespace PM3.Tests
             using (Form form = Show(new PrecisionControlView()))
             {
                 Control view = form.Controls[0];
-                Monitoring.WaitFor(() => Text(view, "textBoxErrorEllipseA") > 0 && Text(view, "textBoxPrecisionHDOP") > 0, 5000, "no precision shown");
+                Assert.True(Ui.Until(() => Text(view, "textBoxErrorEllipseA") > 0 && Text(view, "textBoxPrecisionHDOP") > 0, 5000), "no precision shown");
 
                 double hdop = Text(view, "textBoxPrecisionHDOP"), vdop = Text(view, "textBoxPrecisionVDOP");
                 Assert.InRange(Text(view, "textBoxPrecisionPDOP") - Math.Sqrt(hdop * hdop + vdop * vdop), -0.1, 0.1);
@@ -178,7 +172,7 @@ namespace PM3.Tests
 
                 Ui.Find<ComboBox>(view, "comboBoxPrecisionUnits").SelectedIndex = 1;
                 Ui.Find<ComboBox>(view, "comboBoxPrecisionProbability").SelectedIndex = 2;
-                Monitoring.Pump(2100);
+                Ui.For(2100);
 
                 Assert.Equal(1, PocketMaxRegistryHandler.Instance.HeightTypeIndex);
                 Assert.Equal(2, PocketMaxRegistryHandler.Instance.PrecisionTypeIndex);
@@ -199,11 +193,11 @@ namespace PM3.Tests
             using (Form form = Show(new PlotControlView()))
             {
                 Control view = form.Controls[0];
-                Monitoring.WaitFor(() => db.Latitude != 0, 5000, "no fix");
+                Assert.True(Ui.Until(() => db.Latitude != 0, 5000), "no fix");
 
                 Ui.Click(view, "buttonSnapshot");
                 Assert.NotEqual("Not set", Ui.Find<TextBox>(view, "textBoxPlotReferenceLatitude").Text);
-                Monitoring.Pump(3100);
+                Ui.For(3100);
                 Assert.InRange(Text(view, "textBoxPlotNorthingError"), -1, 1);
                 Assert.InRange(Text(view, "textBoxPlotEastingError"), -1, 1);
                 Assert.InRange(Text(view, "textBoxPlotAltitudeError"), -1, 1);
@@ -215,7 +209,7 @@ namespace PM3.Tests
                 Ui.Find<TextBox>(view, "textBoxPlotReferenceLongitude").Text = (db.Longitude - 20 / 78846.8125).ToString("0.000000000");
                 Ui.Find<TextBox>(view, "textBoxPlotReferenceAltitude").Text = (db.Height + 5).ToString("0.000");
                 Ui.Click(view, "buttonUseThisPoint");
-                Monitoring.Pump(2100);
+                Ui.For(2100);
 
                 Assert.InRange(Text(view, "textBoxPlotNorthingError"), 9, 11);
                 Assert.InRange(Text(view, "textBoxPlotEastingError"), -21, -19);
@@ -229,7 +223,7 @@ namespace PM3.Tests
             view.Dock = DockStyle.Fill;
             form.Controls.Add(view);
             form.Show();
-            Monitoring.Pump(100);
+            Ui.For(100);
             return form;
         }
 
@@ -327,31 +321,6 @@ namespace PM3.Tests
             public void Dispose()
             {
                 Set(saved);
-            }
-        }
-    }
-
-    /// <summary>Lets the views' timers and the receiver's data run while a test waits.</summary>
-    internal static class Monitoring
-    {
-        public static void Pump(int milliseconds)
-        {
-            var clock = Stopwatch.StartNew();
-            while (clock.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        public static void WaitFor(Func<bool> condition, int milliseconds, string failure)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(clock.ElapsedMilliseconds < milliseconds, failure);
-                Application.DoEvents();
-                Thread.Sleep(20);
             }
         }
     }

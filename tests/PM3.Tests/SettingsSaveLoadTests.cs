@@ -254,12 +254,7 @@ namespace PM3.Tests
         /// <summary>Lets the view's refresh timer run until read() gives expected, at most 5 s.</summary>
         private static string Pumped(Func<string> read, string expected)
         {
-            var clock = Stopwatch.StartNew();
-            while (read() != expected && clock.ElapsedMilliseconds < 5000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
+            Ui.Until(() => read() == expected, 5000);
             return read();
         }
 
@@ -308,13 +303,7 @@ namespace PM3.Tests
                 db.runningInFullPocketMax = false;
                 db.LoggingData = false;
 
-                var factory = new SocketFactory();
-                factory.SetConnection("127.0.0.1", rx.Port.ToString());
-                Connection = factory.GetSerialConnection();
-                var connected = new ManualResetEvent(false);
-                Connection.Stream.Connected += (s, e) => connected.Set();
-                Connection.Stream.Open();
-                Assert.True(connected.WaitOne(20000), "no connection to the stand-in receiver");
+                Connection = rx.Connect();
 
                 db.StoreOriginalReceiverConfig();
                 db.JshowMessagesUpdateEnabled = true;

@@ -45,43 +45,43 @@ namespace PM3.Tests
                     using (Pump.Show(view))
                     {
                         // The first refresh empties the terminal buffer.
-                        Pump.For(300);
+                        Ui.For(300);
                         TextBox terminal = Ui.Find<TextBox>(view, "textBoxTerminal");
                         Ui.Find<ComboBox>(view, "comboBoxTerminalCommands").Text = "$JI";
                         Ui.Click(view, "buttonCommandSend");
-                        Assert.True(Pump.Until(() => terminal.Text.Contains("$>JI,")), "no $JI reply: " + terminal.Text);
+                        Assert.True(Ui.Until(() => terminal.Text.Contains("$>JI,")), "no $JI reply: " + terminal.Text);
                         Assert.DoesNotContain("$GPGGA", terminal.Text);
 
                         Ui.Find<TextBox>(view, "textBoxName5Lvl1").Text = "Engine";
                         Ui.Find<TextBox>(view, "textBoxValue5Lvl1").Text = "$JT";
                         Assert.Equal("Engine", Ui.Find<Button>(view, "button5Lvl1").Text);
                         Ui.Click(view, "button5Lvl1");
-                        Assert.True(Pump.Until(() => terminal.Text.Contains("$>JT,")), "no $JT reply: " + terminal.Text);
+                        Assert.True(Ui.Until(() => terminal.Text.Contains("$>JT,")), "no $JT reply: " + terminal.Text);
 
                         Ui.Click(view, "buttonTerminalPause");
                         string held = terminal.Text;
                         Ui.Find<ComboBox>(view, "comboBoxTerminalCommands").Text = "$JK";
                         Ui.Click(view, "buttonCommandSend");
-                        Assert.True(Pump.Until(() => rx.Received("$JK")));
-                        Pump.For(600);
+                        Assert.True(Ui.Until(() => rx.Received("$JK")));
+                        Ui.For(600);
                         Assert.Equal(held, terminal.Text);
                         Ui.Click(view, "buttonTerminalPause");
-                        Assert.True(Pump.Until(() => terminal.Text.Contains("$>JK,")), "no $JK reply after resume");
+                        Assert.True(Ui.Until(() => terminal.Text.Contains("$>JK,")), "no $JK reply after resume");
 
                         Pump.Click(Ui.Find<CheckBox>(view, "checkBoxVerboseTerminalEnabled"));
                         Assert.True(db.VerboseTerminalEnabled);
-                        Assert.True(Pump.Until(() => terminal.Text.Contains("$GPGGA,")), "verbose shows no sentences");
+                        Assert.True(Ui.Until(() => terminal.Text.Contains("$GPGGA,")), "verbose shows no sentences");
 
                         db.DataConfigPortB.iBaudRate = 4800;
                         Ui.Find<ComboBox>(view, "comboBoxTerminalCommands").Text = "$JSHOW";
                         Ui.Click(view, "buttonCommandSend");
-                        Assert.True(Pump.Until(() => terminal.Text.Contains("$>JSHOW,BAUD,19200,PORTB")));
+                        Assert.True(Ui.Until(() => terminal.Text.Contains("$>JSHOW,BAUD,19200,PORTB")));
                         Assert.Equal(4800, db.DataConfigPortB.iBaudRate);
                         Pump.Click(Ui.Find<CheckBox>(view, "checkBoxJShowUpdateEnabled"));
                         Assert.True(db.JshowMessagesUpdateEnabled);
                         Ui.Find<ComboBox>(view, "comboBoxTerminalCommands").Text = "$JSHOW";
                         Ui.Click(view, "buttonCommandSend");
-                        Assert.True(Pump.Until(() => db.DataConfigPortB.iBaudRate == 19200), "$JSHOW did not update port B");
+                        Assert.True(Ui.Until(() => db.DataConfigPortB.iBaudRate == 19200), "$JSHOW did not update port B");
                     }
 
                     // A new terminal shows the edited hot key from the store.
@@ -122,7 +122,7 @@ namespace PM3.Tests
                 FileStream device = null;
                 try
                 {
-                    Assert.True(Pump.Until(() => File.Exists(far)), "socat made no pty pair");
+                    Assert.True(Ui.Until(() => File.Exists(far)), "socat made no pty pair");
                     var fromLink = new List<byte>();
                     device = new FileStream(far, FileMode.Open, FileAccess.ReadWrite);
                     var reader = new Thread(() =>
@@ -153,14 +153,14 @@ namespace PM3.Tests
                         byte[] command = Encoding.ASCII.GetBytes("$JI\r\n");
                         device.Write(command, 0, command.Length);
                         device.Flush();
-                        Assert.True(Pump.Until(() => rx.Received("$JI")), "the receiver got nothing from the link port");
-                        Assert.True(Pump.Until(() => linkOutput().Contains("$>JI,") && linkOutput().Contains("$GPGGA,")),
+                        Assert.True(Ui.Until(() => rx.Received("$JI")), "the receiver got nothing from the link port");
+                        Assert.True(Ui.Until(() => linkOutput().Contains("$>JI,") && linkOutput().Contains("$GPGGA,")),
                             "the link port got no receiver output: " + linkOutput());
                         Assert.Contains("$JI", Ui.Find<TextBox>(view, "textBoxLinkTerminal").Text);
 
                         Ui.Find<ComboBox>(view, "comboBoxLinkCommands").Text = "$JT";
                         Ui.Click(view, "buttonLinkSend");
-                        Assert.True(Pump.Until(() => linkOutput().Contains("$JT\r\n")), "the send box wrote nothing");
+                        Assert.True(Ui.Until(() => linkOutput().Contains("$JT\r\n")), "the send box wrote nothing");
 
                         Ui.Click(view, "buttonLinkConnect");
                         Assert.Equal("Connect", Ui.Find<Button>(view, "buttonLinkConnect").Text);
@@ -206,11 +206,11 @@ namespace PM3.Tests
                     Ui.Click(view, "buttonLogMessages");
                     Assert.Equal("Stop", Ui.Find<Button>(view, "buttonLogMessages").Text);
                     Assert.Equal(Path.Combine(dir, "log1.bin"), Ui.Find<TextBox>(view, "textBoxLogFilename").Text);
-                    Assert.True(Pump.Until(() => rx.Received("$JASC,GPGST,1")));
-                    Pump.For(1500);
+                    Assert.True(Ui.Until(() => rx.Received("$JASC,GPGST,1")));
+                    Ui.For(1500);
                     Ui.Click(view, "buttonLogMessages");
                     Assert.Equal("Start", Ui.Find<Button>(view, "buttonLogMessages").Text);
-                    Assert.True(Pump.Until(() => rx.Received("$JASC,GPGST,0") && rx.Received("$JBIN,1,0")), "Stop left the messages on");
+                    Assert.True(Ui.Until(() => rx.Received("$JASC,GPGST,0") && rx.Received("$JBIN,1,0")), "Stop left the messages on");
 
                     Ui.Click(view, "buttonLogMessages");
                     Assert.Equal(Path.Combine(dir, "log2.bin"), Ui.Find<TextBox>(view, "textBoxLogFilename").Text);
@@ -267,7 +267,7 @@ namespace PM3.Tests
                 {
                     Assert.Equal("Disconnect Server", Ui.Find<Button>(control, "buttonStartNTRIPServer").Text);
                     // The refused start also turned the output on and off again.
-                    Assert.True(Pump.Until(() => rx.Count("$JASC,RTCM3,1") == 2));
+                    Assert.True(Ui.Until(() => rx.Count("$JASC,RTCM3,1") == 2));
 
                     byte[] frame = new byte[1100];
                     int got = download.Read(frame, 0, 3);
@@ -284,7 +284,7 @@ namespace PM3.Tests
                 {
                     Ui.Click(control, "buttonStartNTRIPServer");
                 }
-                Assert.True(Pump.Until(() => rx.Count("$JASC,RTCM3,0") == 2));
+                Assert.True(Ui.Until(() => rx.Count("$JASC,RTCM3,0") == 2));
             }
         }
 
@@ -330,7 +330,7 @@ namespace PM3.Tests
                 Ui.Click(control, "buttonStartNTRIPClient");
 
                 Func<string> header = () => { lock (caster.Output) return caster.Output.SingleOrDefault(l => l.Contains("Ntrip-GGA ")); };
-                Assert.True(Pump.Until(() => header() != null), "the caster got no Ntrip-GGA header");
+                Assert.True(Ui.Until(() => header() != null), "the caster got no Ntrip-GGA header");
                 string line = header();
                 string gga = line.Substring(line.IndexOf("$GPGGA"));
                 string[] fields = gga.Split('*')[0].Split(',');
@@ -364,7 +364,7 @@ namespace PM3.Tests
                 }
 
                 Assert.Equal(new[] { PM3.Properties.Resources.ApplicationNameHGPS + " - Fatal Error" }, closer.Captions);
-                Assert.True(Pump.Until(() => { lock (server.Output) return server.Output.Any(l => l.StartsWith("FatalError=PocketMax3,")); }),
+                Assert.True(Ui.Until(() => { lock (server.Output) return server.Output.Any(l => l.StartsWith("FatalError=PocketMax3,")); }),
                     "no error report reached the server");
                 lock (server.Output)
                     Assert.Contains(server.Output, l => l.Contains("&ErrorMessage=Index was outside the bounds of the array."));
@@ -408,7 +408,7 @@ namespace PM3.Tests
 
                     Ui.Click(control, "buttonStartTest");
                     Button start = Ui.Find<Button>(control, "buttonStartTest");
-                    Assert.True(Pump.Until(() =>
+                    Assert.True(Ui.Until(() =>
                     {
                         if (timer.Interval != 20)
                             timer.Interval = 20;
@@ -445,16 +445,14 @@ namespace PM3.Tests
         public SocketReceiver(string arguments)
         {
             Stub = new Stub("stubs/receiver/receiver.py", arguments);
-            var factory = new SocketFactory();
-            factory.SetConnection("127.0.0.1", Stub.Port.ToString());
-            Connection = factory.GetSerialConnection();
-            var connected = new ManualResetEvent(false);
-            Connection.Stream.Connected += delegate { connected.Set(); };
-            Connection.Stream.Open();
-            if (!connected.WaitOne(20000))
+            try
             {
-                Dispose();
-                throw new TimeoutException("the program did not connect to the stand-in receiver");
+                Connection = Stub.Connect();
+            }
+            catch (TimeoutException)
+            {
+                Stub.Dispose();
+                throw;
             }
         }
 
@@ -478,20 +476,6 @@ namespace PM3.Tests
 
     internal static class Pump
     {
-        /// <summary>Runs the message loop until done() or the time is up; returns done().</summary>
-        public static bool Until(Func<bool> done, int milliseconds = 10000)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (clock.ElapsedMilliseconds > milliseconds)
-                    return done();
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
         /// <summary>Shows the view in a window of its own, as the main window shows its tabs.</summary>
         public static Form Show(Control view)
         {
@@ -501,11 +485,6 @@ namespace PM3.Tests
             form.Show();
             Application.DoEvents();
             return form;
-        }
-
-        public static void For(int milliseconds)
-        {
-            Until(() => false, milliseconds);
         }
 
         /// <summary>Clicks a check box as the user does: it toggles, then raises Click.</summary>

@@ -42,6 +42,26 @@ namespace PM3.Tests
                 .ToArray();
         }
 
+        /// <summary>Runs the message loop, so the views' timers tick, until done() or the time is up.</summary>
+        public static bool Until(Func<bool> done, int milliseconds = 10000)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (clock.ElapsedMilliseconds > milliseconds)
+                    return done();
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>Runs the message loop for a while.</summary>
+        public static void For(int milliseconds)
+        {
+            Until(() => false, milliseconds);
+        }
+
         /// <summary>"label current/change" for the grid row whose first cell is label.</summary>
         public static string Row(Control view, string label)
         {
@@ -120,6 +140,26 @@ namespace PM3.Tests
                 Dispose();
                 throw new TimeoutException(script + " did not start");
             }
+        }
+
+        /// <summary>
+        /// Joins the program's socket connection to this stand-in receiver as the connection dialog
+        /// does (SocketFactory), and waits until the settings query has run and Connected is raised.
+        /// </summary>
+        public SerialConnection Connect()
+        {
+            var factory = new SocketFactory();
+            factory.SetConnection("127.0.0.1", Port.ToString());
+            SerialConnection connection = factory.GetSerialConnection();
+            var connected = new ManualResetEvent(false);
+            connection.Stream.Connected += delegate { connected.Set(); };
+            connection.Stream.Open();
+            if (!connected.WaitOne(20000))
+            {
+                connection.Stream.Close();
+                throw new TimeoutException("the program did not connect to the stand-in receiver");
+            }
+            return connection;
         }
 
         private static string RepositoryRoot()
