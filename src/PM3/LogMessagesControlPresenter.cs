@@ -765,11 +765,11 @@ namespace PM3
 				fileStream.Write(byteArray, 0, byteArray.Length);
 				writeBytesCount += (long)byteArray.Length;
 
-				byteArray = System.Text.Encoding.ASCII.GetBytes("$>JN2KSETUP,MCODE,"+ db.sN2Kmcode			+ "\r\n");
+				byteArray = System.Text.Encoding.ASCII.GetBytes("$>JN2KSETUP,MCODE,"+ db.DataVectorConfig.N2KMCODE		+ "\r\n");
 				fileStream.Write(byteArray, 0, byteArray.Length);
 				writeBytesCount += (long)byteArray.Length;
 
-				byteArray = System.Text.Encoding.ASCII.GetBytes("$>JN2KSETUP,PCODE,"+ db.sN2Kpcode			+ "\r\n");
+				byteArray = System.Text.Encoding.ASCII.GetBytes("$>JN2KSETUP,PCODE,"+ db.DataVectorConfig.N2KPCODE		+ "\r\n");
 				fileStream.Write(byteArray, 0, byteArray.Length);
 				writeBytesCount += (long)byteArray.Length;
 
@@ -785,7 +785,7 @@ namespace PM3
 				fileStream.Write(byteArray, 0, byteArray.Length);
 				writeBytesCount += (long)byteArray.Length;
 
-				byteArray = System.Text.Encoding.ASCII.GetBytes("$>JN2KSETUP,VERSION,"	+ db.sN2Kversion		+ "\r\n");
+				byteArray = System.Text.Encoding.ASCII.GetBytes("$>JN2KSETUP,VERSION,"	+ db.DataVectorConfig.N2KVersion	+ "\r\n");
 				fileStream.Write(byteArray, 0, byteArray.Length);
 				writeBytesCount += (long)byteArray.Length;
 

@@ -13,7 +13,7 @@ namespace PM3
         private System.ComponentModel.IContainer components = null;
         protected System.Windows.Forms.TabControl tabControl1;
         protected System.Windows.Forms.PictureBox pictureBoxClose;
-        protected System.Windows.Forms.MainMenu mainMenuPocketMax;
+        protected System.Windows.Forms.MainMenu mainMenuFull;
         protected System.Windows.Forms.MainMenu mainMenuConfigMin;
         protected System.Windows.Forms.MenuItem menuItemFile;
         protected System.Windows.Forms.MenuItem menuItemLoadProfile;
@@ -39,7 +39,7 @@ namespace PM3
         {
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.pictureBoxClose = new System.Windows.Forms.PictureBox();
-            this.mainMenuPocketMax = new System.Windows.Forms.MainMenu();
+            this.mainMenuFull = new System.Windows.Forms.MainMenu();
             this.mainMenuConfigMin = new System.Windows.Forms.MainMenu();
             this.menuItemFile = new System.Windows.Forms.MenuItem();
             this.menuItemLoadProfile = new System.Windows.Forms.MenuItem();
@@ -73,9 +73,9 @@ namespace PM3
             this.pictureBoxClose.TabIndex = 1;
             this.pictureBoxClose.TabStop = false;
             // 
-            // mainMenuPocketMax
+            // mainMenuFull
             // 
-            this.mainMenuPocketMax.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuItemFile });
+            this.mainMenuFull.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuItemFile });
             this.menuItemFile.Text = "&File";
             this.menuItemFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.menuItemLoadProfile, this.menuItemLoadAllControls, this.menuItemSaveSettings, this.menuItemExit });
@@ -185,7 +185,7 @@ namespace PM3
 
         public MainMenu pocketMaxMainMenu
         {
-            get { return mainMenuPocketMax; }
+            get { return mainMenuFull; }
         }
 
         public MainMenu configMinMainMenu

@@ -303,7 +303,7 @@ class Receiver:
                      'JRADIO,POWER': '1.0', 'JRADIO,FREQUENCY': '450.1250,12.5', 'JRADIO,MODES': 'TRIMTALK,TRANSEOT',
                      'JRADIO,MODE': 'TRIMTALK', 'JRADIO,CHANNELSPACING': '12.5', 'JRADIO,CHANNEL': '1',
                      'JRADIO,BASEOUTPUT': 'RTCM3', 'GSM,BASEOUTPUT': 'RTCM3', 'APNCFG': 'internet',
-                     'GSMCFG': 'IDLE', 'JSMS,CONFIG': {'1': '+15550001,Office,YES', '2': ',,NO', '3': ',,NO'},
+                     'GSMCFG': 'IDLE', 'JSMS,CONFIG': {'1': '+15550001,Office,ON', '2': ',,OFF', '3': ',,OFF'},
                      'GSM,STATUS': 'REGISTERED,SIGNAL=18'}}
         self.factory = copy.deepcopy(self.s)
         self.saved = copy.deepcopy(self.s)

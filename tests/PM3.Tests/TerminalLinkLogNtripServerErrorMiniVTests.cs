@@ -373,8 +373,9 @@ namespace PM3.Tests
 
         /// <summary>
         /// The miniV production test runs every step against a miniV stand-in, with each prompt
-        /// answered OK and the offered dynamic-gyro retry declined, and ends offering its report.
-        /// The test's own two-second step timer is shortened.
+        /// answered OK and the offered dynamic-gyro retry declined, and ends offering its report;
+        /// step 1 passes with the stand-in's MCODE and fails with another. The test's own
+        /// two-second step timer is shortened.
         /// </summary>
         [Fact]
         public void MiniVTestRunsThroughEveryStep()
@@ -383,6 +384,8 @@ namespace PM3.Tests
             using (var rx = new SocketReceiver("--kind miniv --msgs PSAT/HPR:1,99:1"))
             using (var control = new miniVTestControl(rx.Connection))
             using (Pump.Show(control))
+            using (var log = new LogMessagesControlView(rx.Connection))
+            using (Pump.Show(log))
             {
                 try
                 {
@@ -406,19 +409,27 @@ namespace PM3.Tests
                     };
                     answer.Start();
 
+                    foreach (string box in new[] { "textBoxControlName", "textBoxControllerVersion", "textBoxAppName", "textBoxRxAppVersion" })
+                        Ui.Find<TextBox>(control, box).Text = "";
+                    Ui.Find<TextBox>(control, "textBoxSubscriptionCode").Text = db.RxSubscriptionValue.ToString();
+                    Ui.Find<TextBox>(control, "textBoxMCODE").Text = "1857";
                     Ui.Click(control, "buttonStartTest");
                     Button start = Ui.Find<Button>(control, "buttonStartTest");
+                    Button logging = Ui.Find<Button>(log, "buttonLogMessages");
+                    Assert.True(Ui.Until(() => logging.Text == "Stop"), "the test log did not start");
                     Assert.True(Ui.Until(() =>
                     {
                         if (timer.Interval != 20)
                             timer.Interval = 20;
                         return start.Text == "Start new miniV Test";
                     }, 30000), "the test did not finish; at: " + prompts + " prompts, " + gyro.Text);
-                    answer.Dispose();
+                    Assert.True(Ui.Until(() => logging.Text == "Start"), "the test log did not stop");
+                    Assert.Contains("$>JN2KSETUP,MCODE,1857\r\n", File.ReadAllText(Path.GetTempPath() + "miniV_" + db.SerialNumber + ".tmp"));
 
                     Assert.Equal(9, prompts);
                     Assert.True(retryDeclined);
-                    Assert.StartsWith("1. Communications and RxConfig - ", Ui.Find<Label>(control, "label1").Text);
+                    Label communications = Ui.Find<Label>(control, "label1");
+                    Assert.Equal("1. Communications and RxConfig - Pass", communications.Text);
                     Assert.StartsWith("2. Master SNR - OK", Ui.Find<Label>(control, "label2").Text);
                     Assert.StartsWith("4. Heading - ", Ui.Find<Label>(control, "label17").Text);
                     Assert.StartsWith("9. Static gyro - ", Ui.Find<Label>(control, "label18").Text);
@@ -426,6 +437,20 @@ namespace PM3.Tests
                     Assert.True(Ui.Find<Button>(control, "button1").Visible);
                     foreach (string command in new[] { "$JATT,T25CAL", "$JATT,TILTCAL", "$JWCONFIG,12,0", "$JWCONFIG,12,1" })
                         Assert.True(rx.Received(command), command + " was not sent");
+
+                    // Another expected MCODE fails step 1; the test is then stopped.
+                    gyro.Text = "";
+                    Ui.Find<TextBox>(control, "textBoxMCODE").Text = "1858";
+                    Ui.Click(control, "buttonStartTest");
+                    Assert.True(Ui.Until(() =>
+                    {
+                        if (timer.Interval != 20)
+                            timer.Interval = 20;
+                        return communications.Text.StartsWith("1. Communications and RxConfig - ");
+                    }, 30000));
+                    Ui.Click(control, "buttonStartTest");
+                    answer.Dispose();
+                    Assert.Equal("1. Communications and RxConfig - Failed", communications.Text);
                 }
                 finally
                 {

@@ -354,9 +354,9 @@ namespace PM3.Controls
                         sComsMessages += "MCODE Check ";
                         // Also compared as text, while the start button stores the box through
                         // int.Parse. A value like "088" is saved as 88 but fails here.
-                        if (db.sN2Kmcode != textBoxMCODE.Text)
+                        if (db.DataVectorConfig.N2KMCODE != textBoxMCODE.Text)
                         {
-                            sComsMessages += "Failed. Expected '" + textBoxMCODE.Text + "' but code is '" + db.sN2Kmcode + "'\r\n";
+                            sComsMessages += "Failed. Expected '" + textBoxMCODE.Text + "' but code is '" + db.DataVectorConfig.N2KMCODE + "'\r\n";
                             bPass = false;
                         }
                         else
