@@ -75,6 +75,7 @@ namespace CommonCode
                     }
                     else
                     {
+                        position -= matchIndex;
                         matchIndex = 0;
                     }
                     if (searchBytes.Length == matchIndex)
@@ -159,7 +160,7 @@ namespace CommonCode
                 {
                     // Input does not fit after the stored bytes, so older bytes are shifted toward
                     // the front before the new bytes are written at the end.
-                    int index = Count + bufferIndex - bufferSize;
+                    int index = Count + bufferIndex + 1 - bufferSize;
                     Buffer.BlockCopy(buffer, index, buffer, 0, bufferSize - index);
                     Buffer.BlockCopy(readBytes, 0, buffer, bufferSize - Count, Count);
                     bufferIndex = bufferSize - 1;
