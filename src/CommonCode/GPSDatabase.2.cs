@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -116,7 +117,7 @@ namespace CommonCode
             {
                 // The lock serialises appends to the link output buffer with other code that takes
                 // the same lock.
-                lock (TemporaryLinkOutputData)
+                lock (this)
                 {
                     TemporaryLinkOutputData += str;
                 }
@@ -471,181 +472,181 @@ namespace CommonCode
             string str = "";
             string commandAddOn = ",PORTA";
 
-            // Rates are formatted with float ToString under the current culture. For example, 0.2
+            // Rates are formatted with float ToString under the invariant culture. For example, 0.2
             // is written as "0.2".
             if (DataConfigPortA.fBin100Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,100," + DataConfigPortA.fBin100Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,100," + DataConfigPortA.fBin100Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin1Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,1," + DataConfigPortA.fBin1Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,1," + DataConfigPortA.fBin1Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin2Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,2," + DataConfigPortA.fBin2Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,2," + DataConfigPortA.fBin2Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin62Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,62," + DataConfigPortA.fBin62Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,62," + DataConfigPortA.fBin62Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin65Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,65," + DataConfigPortA.fBin65Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,65," + DataConfigPortA.fBin65Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin66Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,66," + DataConfigPortA.fBin66Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,66," + DataConfigPortA.fBin66Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin69Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,69," + DataConfigPortA.fBin69Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,69," + DataConfigPortA.fBin69Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin76Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,76," + DataConfigPortA.fBin76Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,76," + DataConfigPortA.fBin76Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin80Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,80," + DataConfigPortA.fBin80Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,80," + DataConfigPortA.fBin80Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin89Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,89," + DataConfigPortA.fBin89Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,89," + DataConfigPortA.fBin89Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin93Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,93," + DataConfigPortA.fBin93Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,93," + DataConfigPortA.fBin93Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin94Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,94," + DataConfigPortA.fBin94Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,94," + DataConfigPortA.fBin94Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin95Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,95," + DataConfigPortA.fBin95Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,95," + DataConfigPortA.fBin95Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin96Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,96," + DataConfigPortA.fBin96Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,96," + DataConfigPortA.fBin96Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin97Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,97," + DataConfigPortA.fBin97Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,97," + DataConfigPortA.fBin97Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin98Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,98," + DataConfigPortA.fBin98Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,98," + DataConfigPortA.fBin98Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fBin99Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,99," + DataConfigPortA.fBin99Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,99," + DataConfigPortA.fBin99Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fCMRRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,CMR," + DataConfigPortA.fCMRRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,CMR," + DataConfigPortA.fCMRRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fDFXRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,DFX," + DataConfigPortA.fDFXRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,DFX," + DataConfigPortA.fDFXRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fHEVRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPHEV," + DataConfigPortA.fHEVRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPHEV," + DataConfigPortA.fHEVRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGGARate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGGA," + DataConfigPortA.fGGARate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGGA," + DataConfigPortA.fGGARate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGLGSVRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GLGSV," + DataConfigPortA.fGLGSVRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GLGSV," + DataConfigPortA.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGLLRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGLL," + DataConfigPortA.fGLLRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGLL," + DataConfigPortA.fGLLRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGNGNSRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GNGNS," + DataConfigPortA.fGNGNSRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GNGNS," + DataConfigPortA.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGNGSARate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GNGSA," + DataConfigPortA.fGNGSARate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GNGSA," + DataConfigPortA.fGNGSARate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGNSRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGNS," + DataConfigPortA.fGNSRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGNS," + DataConfigPortA.fGNSRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGRSRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGRS," + DataConfigPortA.fGRSRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGRS," + DataConfigPortA.fGRSRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGSARate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGSA," + DataConfigPortA.fGSARate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGSA," + DataConfigPortA.fGSARate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGSTRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGST," + DataConfigPortA.fGSTRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGST," + DataConfigPortA.fGSTRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fGSVRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGSV," + DataConfigPortA.fGSVRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGSV," + DataConfigPortA.fGSVRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fHDTRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPHDT," + DataConfigPortA.fHDTRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPHDT," + DataConfigPortA.fHDTRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fHPRRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPHPR," + DataConfigPortA.fHPRRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPHPR," + DataConfigPortA.fHPRRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fPASHRRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,PASHR," + DataConfigPortA.fPASHRRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,PASHR," + DataConfigPortA.fPASHRRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fPTSS1Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,PTSS1," + DataConfigPortA.fPTSS1Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,PTSS1," + DataConfigPortA.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fRTKSTATRate > 0)
             {
                 // RTKSTAT is sent as a PSAT sub-message, so its line has an extra field:
                 // "$JASC,PSAT,RTKSTAT,<rate>".
-                writeConfigStream.WriteLine(str + "$JASC,PSAT,RTKSTAT," + DataConfigPortA.fRTKSTATRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,PSAT,RTKSTAT," + DataConfigPortA.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fRD1Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,D1," + DataConfigPortA.fRD1Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,D1," + DataConfigPortA.fRD1Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fRMCRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPRMC," + DataConfigPortA.fRMCRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPRMC," + DataConfigPortA.fRMCRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fROTRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPROT," + DataConfigPortA.fROTRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPROT," + DataConfigPortA.fROTRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fROXRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,ROX," + DataConfigPortA.fROXRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,ROX," + DataConfigPortA.fROXRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fRRERate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPRRE," + DataConfigPortA.fRRERate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPRRE," + DataConfigPortA.fRRERate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fRTCM3Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,RTCM3," + DataConfigPortA.fRTCM3Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,RTCM3," + DataConfigPortA.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fVTGRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPVTG," + DataConfigPortA.fVTGRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPVTG," + DataConfigPortA.fVTGRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortA.fZDARate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPZDA," + DataConfigPortA.fZDARate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPZDA," + DataConfigPortA.fZDARate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             // The baud command is written after all the message commands, so it comes last in the
             // port's block.
@@ -667,175 +668,175 @@ namespace CommonCode
 
             if (DataConfigPortB.fBin100Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,100," + DataConfigPortB.fBin100Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,100," + DataConfigPortB.fBin100Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin1Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,1," + DataConfigPortB.fBin1Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,1," + DataConfigPortB.fBin1Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin2Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,2," + DataConfigPortB.fBin2Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,2," + DataConfigPortB.fBin2Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin62Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,62," + DataConfigPortB.fBin62Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,62," + DataConfigPortB.fBin62Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin65Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,65," + DataConfigPortB.fBin65Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,65," + DataConfigPortB.fBin65Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin66Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,66," + DataConfigPortB.fBin66Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,66," + DataConfigPortB.fBin66Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin69Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,69," + DataConfigPortB.fBin69Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,69," + DataConfigPortB.fBin69Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin76Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,76," + DataConfigPortB.fBin76Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,76," + DataConfigPortB.fBin76Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin80Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,80," + DataConfigPortB.fBin80Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,80," + DataConfigPortB.fBin80Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin89Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,89," + DataConfigPortB.fBin89Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,89," + DataConfigPortB.fBin89Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin93Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,93," + DataConfigPortB.fBin93Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,93," + DataConfigPortB.fBin93Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin94Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,94," + DataConfigPortB.fBin94Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,94," + DataConfigPortB.fBin94Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin95Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,95," + DataConfigPortB.fBin95Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,95," + DataConfigPortB.fBin95Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin96Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,96," + DataConfigPortB.fBin96Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,96," + DataConfigPortB.fBin96Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin97Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,97," + DataConfigPortB.fBin97Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,97," + DataConfigPortB.fBin97Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin98Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,98," + DataConfigPortB.fBin98Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,98," + DataConfigPortB.fBin98Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fBin99Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JBIN,99," + DataConfigPortB.fBin99Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JBIN,99," + DataConfigPortB.fBin99Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fCMRRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,CMR," + DataConfigPortB.fCMRRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,CMR," + DataConfigPortB.fCMRRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fDFXRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,DFX," + DataConfigPortB.fDFXRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,DFX," + DataConfigPortB.fDFXRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fHEVRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPHEV," + DataConfigPortB.fHEVRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPHEV," + DataConfigPortB.fHEVRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGGARate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGGA," + DataConfigPortB.fGGARate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGGA," + DataConfigPortB.fGGARate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGLGSVRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GLGSV," + DataConfigPortB.fGLGSVRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GLGSV," + DataConfigPortB.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGLLRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGLL," + DataConfigPortB.fGLLRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGLL," + DataConfigPortB.fGLLRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGNGNSRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GNGNS," + DataConfigPortB.fGNGNSRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GNGNS," + DataConfigPortB.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGNGSARate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GNGSA," + DataConfigPortB.fGNGSARate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GNGSA," + DataConfigPortB.fGNGSARate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGNSRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGNS," + DataConfigPortB.fGNSRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGNS," + DataConfigPortB.fGNSRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGRSRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGRS," + DataConfigPortB.fGRSRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGRS," + DataConfigPortB.fGRSRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGSARate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGSA," + DataConfigPortB.fGSARate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGSA," + DataConfigPortB.fGSARate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGSTRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGST," + DataConfigPortB.fGSTRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGST," + DataConfigPortB.fGSTRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fGSVRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPGSV," + DataConfigPortB.fGSVRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPGSV," + DataConfigPortB.fGSVRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fHDTRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPHDT," + DataConfigPortB.fHDTRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPHDT," + DataConfigPortB.fHDTRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fHPRRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPHPR," + DataConfigPortB.fHPRRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPHPR," + DataConfigPortB.fHPRRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fPASHRRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,PASHR," + DataConfigPortB.fPASHRRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,PASHR," + DataConfigPortB.fPASHRRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fPTSS1Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,PTSS1," + DataConfigPortB.fPTSS1Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,PTSS1," + DataConfigPortB.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fRTKSTATRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,PSAT,RTKSTAT," + DataConfigPortB.fRTKSTATRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,PSAT,RTKSTAT," + DataConfigPortB.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fRD1Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,D1," + DataConfigPortB.fRD1Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,D1," + DataConfigPortB.fRD1Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fRMCRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPRMC," + DataConfigPortB.fRMCRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPRMC," + DataConfigPortB.fRMCRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fROTRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPROT," + DataConfigPortB.fROTRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPROT," + DataConfigPortB.fROTRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fROXRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,ROX," + DataConfigPortB.fROXRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,ROX," + DataConfigPortB.fROXRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fRRERate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPRRE," + DataConfigPortB.fRRERate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPRRE," + DataConfigPortB.fRRERate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fRTCM3Rate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,RTCM3," + DataConfigPortB.fRTCM3Rate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,RTCM3," + DataConfigPortB.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fVTGRate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPVTG," + DataConfigPortB.fVTGRate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPVTG," + DataConfigPortB.fVTGRate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             if (DataConfigPortB.fZDARate > 0)
             {
-                writeConfigStream.WriteLine(str + "$JASC,GPZDA," + DataConfigPortB.fZDARate.ToString() + commandAddOn);
+                writeConfigStream.WriteLine(str + "$JASC,GPZDA," + DataConfigPortB.fZDARate.ToString(CultureInfo.InvariantCulture) + commandAddOn);
             }
             // The baud command is written last in the port B block, as it is for port A.
             if (DataConfigPortB.iBaudRate > 0)
