@@ -286,12 +286,12 @@ namespace CommonCode
 				{
 					case 0: //DD MM SS.SSSSSSSS
 						// Minutes and seconds come from the absolute value, while degrees keep
-						// their sign through the int cast, e.g. 45.5125 gives "45 30 45.00000".
+						// their sign, e.g. 45.5125 gives "45 30 45.00000".
 						dMinutesParticle = (Math.Abs(_mydLatitude) - (int)Math.Abs(_mydLatitude)) * 60;		//whole number of minutes, value is multiplied by 60
 						dDegreesParticle = (dMinutesParticle - (int)dMinutesParticle) * 60;					//seconds particle of the minutes, multiplied by 60
 						dMinutesParticle = (int)dMinutesParticle;
 
-						string sTempString = ((int)_mydLatitude).ToString() + " " + dMinutesParticle.ToString("00") + " " + dDegreesParticle.ToString("00.00000");
+						string sTempString = ((_mydLatitude < 0 && (int)_mydLatitude == 0) ? "-0" : ((int)_mydLatitude).ToString()) + " " + dMinutesParticle.ToString("00") + " " + dDegreesParticle.ToString("00.00000");
 
 						return (sTempString);
 
@@ -300,7 +300,7 @@ namespace CommonCode
 						// E.g. 45.5125 gives "45 30.750000"; the minutes field uses the absolute
 						// value.
 						dMinutesParticle = (Math.Abs(_mydLatitude) - (int)Math.Abs(_mydLatitude)) * 60;		//whole number of minutes, value is multiplied by 60
-						sTempString = ((int)_mydLatitude).ToString() + " " + dMinutesParticle.ToString("00.000000");
+						sTempString = ((_mydLatitude < 0 && (int)_mydLatitude == 0) ? "-0" : ((int)_mydLatitude).ToString()) + " " + dMinutesParticle.ToString("00.000000");
 
 						return (sTempString);
 
@@ -351,13 +351,13 @@ namespace CommonCode
 						dDegreesParticle = (dMinutesParticle - (int)dMinutesParticle) * 60;					//seconds particle of the minutes, multiplied by 60
 						dMinutesParticle = (int)dMinutesParticle;
 
-						string sTempString = ((int)_mydLongitude).ToString() + " " + dMinutesParticle.ToString("00") + " " + dDegreesParticle.ToString("00.00000");
+						string sTempString = ((_mydLongitude < 0 && (int)_mydLongitude == 0) ? "-0" : ((int)_mydLongitude).ToString()) + " " + dMinutesParticle.ToString("00") + " " + dDegreesParticle.ToString("00.00000");
 		
 						return (sTempString);
 					case 1: //DD MM.MMMMMMM
 
 						dMinutesParticle = (Math.Abs(_mydLongitude) - (int)Math.Abs(_mydLongitude)) * 60;		//whole number of minutes, value is multiplied by 60
-						sTempString = ((int)_mydLongitude).ToString() + " " + dMinutesParticle.ToString("00.00000");
+						sTempString = ((_mydLongitude < 0 && (int)_mydLongitude == 0) ? "-0" : ((int)_mydLongitude).ToString()) + " " + dMinutesParticle.ToString("00.00000");
 
 						return (sTempString);
 
