@@ -211,14 +211,13 @@ namespace CommonCode
                         value = (Math.Abs(_myReferenceLatitude) - (int)Math.Abs(_myReferenceLatitude)) * 60;
                         double valueSeconds = ((value - (int)value)) * 60;
                         value = (int)value;
-                        // The degree part is cast to int, which truncates toward zero. A latitude
-                        // between -1 and 0 therefore prints as "0" and the sign is lost in the
-                        // text.
-                        return ((int)_myReferenceLatitude).ToString() + " " + ((int)value).ToString("0#") + " " + valueSeconds.ToString("0#.#####");
+                        // The degree part is cast to int, which truncates toward zero, so the sign
+                        // is written separately to keep a latitude between -1 and 0 negative.
+                        return (_myReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(_myReferenceLatitude)).ToString() + " " + ((int)value).ToString("0#") + " " + valueSeconds.ToString("0#.#####");
                     case 1:
                         //Deg mins
                         value = (Math.Abs(_myReferenceLatitude) - (int)Math.Abs(_myReferenceLatitude)) * 60;
-                        return ((int)_myReferenceLatitude).ToString() + " " + ((double)value).ToString("0#.######");
+                        return (_myReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(_myReferenceLatitude)).ToString() + " " + ((double)value).ToString("0#.######");
                     case 2:
                         //Decimal degrees
                     default:
@@ -238,9 +237,9 @@ namespace CommonCode
                             _myReferenceLatitude = Convert.ToDouble(DMSvalue[0], cr.userNFI);
                             // A negative degree value means the minutes and seconds must be
                             // subtracted, not added. "-33 30 45" becomes -33 - 0.5 - 0.0125 =
-                            // -33.5125. A text of "-0 30 0" parses the degrees as 0, takes the
-                            // positive branch and gives +0.5.
-                            if (_myReferenceLatitude >= 0)
+                            // -33.5125. A text of "-0 30 0" is treated as negative and gives
+                            // -0.5.
+                            if (_myReferenceLatitude >= 0 && !DMSvalue[0].StartsWith("-"))
                             {
                                 //positive
                                 _myReferenceLatitude += Convert.ToDouble(DMSvalue[1], cr.userNFI) / 60.0;
@@ -257,7 +256,7 @@ namespace CommonCode
                             // a separator here. Any element after the minutes is ignored.
                             DMSvalue = value.Split(new Char[] { '\'', '°', ' ' });
                             _myReferenceLatitude = Convert.ToDouble(DMSvalue[0], cr.userNFI);
-                            if (_myReferenceLatitude >= 0)
+                            if (_myReferenceLatitude >= 0 && !DMSvalue[0].StartsWith("-"))
                             {
                                 //positive
                                 _myReferenceLatitude += Convert.ToDouble(DMSvalue[1], cr.userNFI) / 60.0;
@@ -317,11 +316,11 @@ namespace CommonCode
                         value = (Math.Abs(_myReferenceLongitude) - (int)Math.Abs(_myReferenceLongitude)) * 60;
                         double valueSeconds = ((value - (int)value)) * 60;
                         value = (int)value;
-                        return ((int)_myReferenceLongitude).ToString() + " " + ((int)value).ToString("0#") + " " + valueSeconds.ToString("0#.#####");
+                        return (_myReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(_myReferenceLongitude)).ToString() + " " + ((int)value).ToString("0#") + " " + valueSeconds.ToString("0#.#####");
                     case 1:
                         //Deg mins
                         value = (Math.Abs(_myReferenceLongitude) - (int)Math.Abs(_myReferenceLongitude)) * 60;
-                        return ((int)_myReferenceLongitude).ToString() + " " + ((double)value).ToString("0#.######");
+                        return (_myReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(_myReferenceLongitude)).ToString() + " " + ((double)value).ToString("0#.######");
                     case 2:
                         //Decimal degrees
                     default:
@@ -339,7 +338,7 @@ namespace CommonCode
                             string[] DMSvalue;
                             DMSvalue = value.Split(new Char[] { '\'', '"', '°', ' ' });
                             _myReferenceLongitude = Convert.ToDouble(DMSvalue[0], cr.userNFI);
-                            if (_myReferenceLongitude >= 0)
+                            if (_myReferenceLongitude >= 0 && !DMSvalue[0].StartsWith("-"))
                             {
                                 //positive
                                 _myReferenceLongitude += Convert.ToDouble(DMSvalue[1], cr.userNFI) / 60.0 + Convert.ToDouble(DMSvalue[2], cr.userNFI) / 3600.0;
@@ -353,7 +352,7 @@ namespace CommonCode
                         case 1:
                             DMSvalue = value.Split(new Char[] { '\'', '°', ' ' });
                             _myReferenceLongitude = Convert.ToDouble(DMSvalue[0], cr.userNFI);
-                            if (_myReferenceLongitude >= 0)
+                            if (_myReferenceLongitude >= 0 && !DMSvalue[0].StartsWith("-"))
                             {
                                 //positive
                                 _myReferenceLongitude += Convert.ToDouble(DMSvalue[1], cr.userNFI) / 60.0;
@@ -504,11 +503,11 @@ namespace CommonCode
                         value = (Math.Abs(_myBaseReferenceLatitude) - (int)Math.Abs(_myBaseReferenceLatitude)) * 60;
                         double valueSeconds = ((value - (int)value)) * 60;
                         value = (int)value;
-                        return ((int)_myBaseReferenceLatitude).ToString() + " " + ((int)value).ToString("0#") + " " + valueSeconds.ToString("0#.#####");
+                        return (_myBaseReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(_myBaseReferenceLatitude)).ToString() + " " + ((int)value).ToString("0#") + " " + valueSeconds.ToString("0#.#####");
                     case 1:
                         //Deg mins
                         value = (Math.Abs(_myBaseReferenceLatitude) - (int)Math.Abs(_myBaseReferenceLatitude)) * 60;
-                        return ((int)_myBaseReferenceLatitude).ToString() + " " + ((double)value).ToString("0#.######");
+                        return (_myBaseReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(_myBaseReferenceLatitude)).ToString() + " " + ((double)value).ToString("0#.######");
                     case 2:
                         //Decimal degrees
                     default:
@@ -539,11 +538,11 @@ namespace CommonCode
                         value = (Math.Abs(_myBaseReferenceLongitude) - (int)Math.Abs(_myBaseReferenceLongitude)) * 60;
                         double valueSeconds = ((value - (int)value)) * 60;
                         value = (int)value;
-                        return ((int)_myBaseReferenceLongitude).ToString() + " " + ((int)value).ToString("0#") + " " + valueSeconds.ToString("0#.#####");
+                        return (_myBaseReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(_myBaseReferenceLongitude)).ToString() + " " + ((int)value).ToString("0#") + " " + valueSeconds.ToString("0#.#####");
                     case 1:
                         //Deg mins
                         value = (Math.Abs(_myBaseReferenceLongitude) - (int)Math.Abs(_myBaseReferenceLongitude)) * 60;
-                        return ((int)_myBaseReferenceLongitude).ToString() + " " + ((double)value).ToString("0#.######");
+                        return (_myBaseReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(_myBaseReferenceLongitude)).ToString() + " " + ((double)value).ToString("0#.######");
                     case 2:
                         //Decimal degrees
                     default:
