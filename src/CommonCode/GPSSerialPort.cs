@@ -220,6 +220,10 @@ namespace CommonCode
 				this.Disconnect(false);
 				Thread.Sleep(500);
 				this.Connect(this.serialPort.PortName, BaudRate);
+				if (this.serialPort.IsOpen)
+				{
+					this.OnConnected();
+				}
 			}
 		}
 
@@ -239,6 +243,10 @@ namespace CommonCode
 			// The search starts at the configured baud rate's position in m_iBaudRate and moves
 			// upward from there. For example, 9600 gives index 3.
 			this.BaudRateIndex = Array.IndexOf<int>(this.m_iBaudRate, this.SerialPortBaudRate);
+			if (this.BaudRateIndex < 0)
+			{
+				this.BaudRateIndex = 0;
+			}
 			this.StopReadingSerialPortData = false;
 			lock (this.stopWatchDataReceived)
 			{
