@@ -314,6 +314,15 @@ namespace CommonCode
             fFrequencySetup = 0;
             DiffTypeChanged = false;
             SBASPRNS = "";
+            IncludeROX = false;
+            IncludeCMR = false;
+            IncludeSBAS = false;
+            IncludeDFX = false;
+            IncludeRTCM2 = false;
+            IncludeRTCM3 = false;
+            IncludeOmniVBS = false;
+            IncludeOmniHP = false;
+            IncludeEDIF = false;
             IncludeGNSSOut_GPS = false;
             IncludeGNSSOut_GLONASS = false;
             IncludeRTCM3_1004 = false;
