@@ -379,6 +379,7 @@ namespace CommonCode
                     if (frameStart > -1 && frameTail == -1 && serialByteBuffer.BufferBytesCount > (frameStart + searchSize))
                     {
                         serialByteBuffer.Remove(0, frameStart + searchSize);
+                        frameEnd = -1;
                     }
                 }
                 // remove the data that has already been processed.
