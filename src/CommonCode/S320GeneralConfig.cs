@@ -158,15 +158,15 @@ namespace CommonCode
         #region Tilt Sensor
         /// <summary>
         /// Tilt values are parsed with cr.defaultNFI so the decimal separator does not depend on
-        /// the user's culture. They are written back with ToString("0.0") under the current
-        /// culture, rounded to one decimal place, so 1.26 reads back as "1.3".
+        /// the user's culture. They are written back with ToString("0.0") using cr.defaultNFI,
+        /// rounded to one decimal place, so 1.26 reads back as "1.3".
         /// </summary>
         public float fS320TiltX { get; set; }
         public string S320TiltX
         {
             get
             {
-                return fS320TiltX.ToString("0.0");
+                return fS320TiltX.ToString("0.0", cr.defaultNFI);
             }
             set
             {
@@ -179,7 +179,7 @@ namespace CommonCode
         {
             get
             {
-                return fS320TiltY.ToString("0.0");
+                return fS320TiltY.ToString("0.0", cr.defaultNFI);
             }
             set
             {
@@ -396,9 +396,9 @@ namespace CommonCode
         /// <summary>
         /// Copies through the string properties, so each flag is converted to text and back. Tilts
         /// are copied as one-decimal text and re-parsed, so precision beyond one decimal is lost.
-        /// The tilt setter parses with cr.defaultNFI while the getter formats with the current
-        /// culture, so a culture with a comma decimal separator may produce text the parse rejects
-        /// or misreads. Nothing is shared with inConfig afterwards, because strings are immutable.
+        /// The tilt setter parses and the getter formats with cr.defaultNFI, so the text does not
+        /// depend on the current culture. Nothing is shared with inConfig afterwards, because
+        /// strings are immutable.
         /// </summary>
         public void Copy(S320GeneralConfig inConfig)
         {
