@@ -142,9 +142,9 @@ namespace CommonCode
         public float fHeading { get; set; }
         public string Heading
         {
-            // The getter uses a fixed two-decimal format, but the digits and separator still
-            // follow the current culture, while the setter parses with cr.defaultNFI.
-            get { return fHeading.ToString("#0.00"); }
+            // The getter uses a fixed two-decimal format, and both the getter and the setter
+            // use cr.defaultNFI.
+            get { return fHeading.ToString("#0.00", cr.defaultNFI); }
             set { fHeading = float.Parse(value, cr.defaultNFI); }
         }
         public double dPitch { get; set; }
