@@ -44,12 +44,12 @@ namespace CustomControls
             get 
             {
                 // Binding applies only with both an object and a nonempty MemberName. A null
-                // MemberName still counts as bound, and an unknown name or a null property value
-                // throws here.
+                // MemberName still counts as bound, and an unknown name throws here; a null property
+                // value reads as empty text.
                 if (src != null && MemberName != "")
                 {
                     System.Reflection.PropertyInfo pInfo = src.GetType().GetProperty(MemberName);
-                    return pInfo.GetValue(src, null).ToString();
+                    return System.Convert.ToString(pInfo.GetValue(src, null));
                 }
                 else
                     return _text;
