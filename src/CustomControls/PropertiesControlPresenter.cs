@@ -152,9 +152,10 @@ namespace CustomControls
                             for (int j = 0; j < view.Rows[iIndex].Items[i].ComboBoxItems.Length; j++)
                                 view.comboBox1_Items.Add(view.Rows[iIndex].Items[i].ComboBoxItems[j]);
                         }
-                        // Needs at least one item; an empty or null ComboBoxItems makes
-                        // comboBox1_Items[0] throw.
-                        view.comboBox1_Text = view.comboBox1_Items[0].ToString();
+                        // Needs at least one item, so it is skipped when ComboBoxItems is empty
+                        // or null.
+                        if (view.Rows[iIndex].Items[i].ComboBoxItems != null && view.Rows[iIndex].Items[i].ComboBoxItems.Length > 0)
+                            view.comboBox1_Text = view.comboBox1_Items[0].ToString();
                         // Replaces the placeholder from the first item with the cell's real value,
                         // which may fail to match any item when the style is DropDownList.
                         view.comboBox1_Text = view.Rows[iIndex].Items[i].Text;
@@ -232,6 +233,8 @@ namespace CustomControls
 
         void RestorePreviousTextBoxValue()
         {
+            if (EditRowIndex < 0 || EditColumnIndex < 0)
+                return;
             if (view.Rows[EditRowIndex].Items[EditColumnIndex].Text != view.textBox1_Text)
             {
                 view.textBox1_Text = view.Rows[EditRowIndex].Items[EditColumnIndex].Text;
