@@ -304,7 +304,7 @@ namespace CustomControls
                     // value is skipped as a reference, so an empty cell next to a filled one does
                     // not count as a difference, e.g. "5", "", "5" matches while "5", "6" does
                     // not.
-                    if (this.Rows[i].Items[j].CompareItem)
+                    if (this.Rows[i].Items[j].CompareItem && text != "")
                     {
                         if (oldvalue != "" && oldvalue != text)
                             differencesFound = true;
