@@ -478,6 +478,12 @@ namespace CustomControls
             }
         }
 
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            panelBars.Invalidate();
+        }
+
         /// <summary>
         /// Composes the whole picture in an off-screen bitmap the size of this control's client
         /// area, then copies it onto the panel in one draw, so partly drawn bars are never shown.
@@ -498,13 +504,13 @@ namespace CustomControls
 
             SolidBrush drawBrush = new SolidBrush(_myProgressBarColor1);
             // Fill is proportional to (value − Minimum) over (maximum − Minimum), truncated to
-            // whole pixels. Example: 28×80 client, Bars 2, Value1 50 of 0..100 gives 0.5, so the
-            // bar is 40 high, starts at Y 40 and is 14 wide.
+            // whole pixels. Example: 28×62 panel, Bars 2, Value1 50 of 0..100 gives 0.5, so the
+            // bar is 31 high, starts at Y 31 and is 14 wide.
             float fillPercent = (float)(_myValue1 - _myMinimum) / (float)(_myMaximum1 - _myMinimum);
-            Rectangle fillRect = this.ClientRectangle;
+            Rectangle fillRect = panelBars.ClientRectangle;
             fillRect.Height = (int)(fillRect.Height * fillPercent);
             // Anchors the bar to the bottom, so it grows upward.
-            fillRect.Y = this.ClientRectangle.Height - fillRect.Height;
+            fillRect.Y = panelBars.ClientRectangle.Height - fillRect.Height;
             fillRect.Width = (int)(fillRect.Width * rangeFactor);
             g.FillRectangle(drawBrush, fillRect);
             drawBrush.Dispose();
@@ -512,9 +518,9 @@ namespace CustomControls
             {
                 drawBrush = new SolidBrush(_myProgressBarColor2);
                 fillPercent = (float)(_myValue2 - _myMinimum) / (float)(_myMaximum2 - _myMinimum);
-                fillRect = this.ClientRectangle;
+                fillRect = panelBars.ClientRectangle;
                 fillRect.Height = (int)(fillRect.Height * fillPercent);
-                fillRect.Y = this.ClientRectangle.Height - fillRect.Height;
+                fillRect.Y = panelBars.ClientRectangle.Height - fillRect.Height;
                 fillRect.Width = (int)(fillRect.Width * rangeFactor);
                 // Second bar starts one bar width to the right. With a width of 28 and two bars,
                 // that is X 14.
@@ -526,9 +532,9 @@ namespace CustomControls
             {
                 drawBrush = new SolidBrush(_myProgressBarColor3);
                 fillPercent = (float)(_myValue3 - _myMinimum) / (float)(_myMaximum3 - _myMinimum);
-                fillRect = this.ClientRectangle;
+                fillRect = panelBars.ClientRectangle;
                 fillRect.Height = (int)(fillRect.Height * fillPercent);
-                fillRect.Y = this.ClientRectangle.Height - fillRect.Height;
+                fillRect.Y = panelBars.ClientRectangle.Height - fillRect.Height;
                 fillRect.Width = (int)(fillRect.Width * rangeFactor);
                 // With three bars, 28 × 0.33 truncates to 9, so bars sit at X 0, 9 and 18 and 1
                 // pixel at the right stays unfilled.
@@ -541,10 +547,10 @@ namespace CustomControls
             // frame. Lines end at size − 1 so they stay inside the bitmap.
             Pen borderPen = new Pen(Color.DarkGray, 1);
             Pen borderPenWhite = new Pen(Color.White, 1);
-            g.DrawLine(borderPen, ClientRectangle.Left, ClientRectangle.Top, (ClientRectangle.Width - borderPen.Width), ClientRectangle.Top);
-            g.DrawLine(borderPen, ClientRectangle.Left, ClientRectangle.Top, ClientRectangle.Left, (ClientRectangle.Height - borderPen.Width));
-            g.DrawLine(borderPenWhite, ClientRectangle.Left, (ClientRectangle.Height - borderPenWhite.Width), (ClientRectangle.Width - borderPenWhite.Width), (ClientRectangle.Height - borderPenWhite.Width));
-            g.DrawLine(borderPenWhite, (ClientRectangle.Width - borderPenWhite.Width), ClientRectangle.Top, (ClientRectangle.Width - borderPenWhite.Width), (ClientRectangle.Height - borderPenWhite.Width));
+            g.DrawLine(borderPen, panelBars.ClientRectangle.Left, panelBars.ClientRectangle.Top, (panelBars.ClientRectangle.Width - borderPen.Width), panelBars.ClientRectangle.Top);
+            g.DrawLine(borderPen, panelBars.ClientRectangle.Left, panelBars.ClientRectangle.Top, panelBars.ClientRectangle.Left, (panelBars.ClientRectangle.Height - borderPen.Width));
+            g.DrawLine(borderPenWhite, panelBars.ClientRectangle.Left, (panelBars.ClientRectangle.Height - borderPenWhite.Width), (panelBars.ClientRectangle.Width - borderPenWhite.Width), (panelBars.ClientRectangle.Height - borderPenWhite.Width));
+            g.DrawLine(borderPenWhite, (panelBars.ClientRectangle.Width - borderPenWhite.Width), panelBars.ClientRectangle.Top, (panelBars.ClientRectangle.Width - borderPenWhite.Width), (panelBars.ClientRectangle.Height - borderPenWhite.Width));
             borderPen.Dispose();
             borderPenWhite.Dispose();
 
@@ -552,6 +558,7 @@ namespace CustomControls
             // is clipped.
             gPaint.DrawImage(memoryImage, 0, 0);
             g.Dispose();
+            memoryImage.Dispose();
         }
     }
 }
