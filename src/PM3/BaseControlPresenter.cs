@@ -227,7 +227,7 @@ namespace PM3
                 // only.
                 latitude = view.textBoxLatitude_Text.Split("\'\"° ".ToCharArray());
                 latitude_direction = 1;
-                if (double.Parse(latitude[0], cr.defaultNFI) < 0) latitude_direction = -1;
+                if (double.Parse(latitude[0], cr.defaultNFI) < 0 || latitude[0].Trim().StartsWith("-", StringComparison.Ordinal)) latitude_direction = -1;
 
                 DMS_index = PocketMaxRegistryHandler.Instance.DMSTypeIndex;
                 switch (DMS_index)
@@ -262,7 +262,7 @@ namespace PM3
                 longitude_direction = 1;
                 // Same sign rule as latitude: a negative degrees field makes minutes and seconds
                 // subtract.
-                if (double.Parse(longitude[0], cr.defaultNFI) < 0) longitude_direction = -1;
+                if (double.Parse(longitude[0], cr.defaultNFI) < 0 || longitude[0].Trim().StartsWith("-", StringComparison.Ordinal)) longitude_direction = -1;
 
                 switch (PocketMaxRegistryHandler.Instance.DMSTypeIndex)
                 {
@@ -305,8 +305,8 @@ namespace PM3
             db.bSupressNextRTK1 = true;
             // Latitude and longitude are sent with up to 8 decimals and height with up to 3. The
             // 250 ms wait comes before the reference is queried back.
-            OnWriteLine("$JRTK,1," + dblLatitude.ToString("#.########") + "," + dblLongitude.ToString("#.########")
-                + "," + fHeight.ToString("#.###"));
+            OnWriteLine("$JRTK,1," + dblLatitude.ToString("#.########", cr.defaultNFI) + "," + dblLongitude.ToString("#.########", cr.defaultNFI)
+                + "," + fHeight.ToString("#.###", cr.defaultNFI));
             System.Threading.Thread.Sleep(250);
             db.bSupressNextRTK1 = true;
             OnWriteLine("$JRTK,1");
@@ -440,16 +440,16 @@ namespace PM3
                         secLat = (minLat - (int)minLat) * 60;
                         minLat = (int)minLat;
                         // "0#" pads minutes to two digits, so 5 becomes "05".
-                        view.textBoxLatitude_Text = ((int)db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude).ToString() + " " + minLat.ToString("0#") + " " + secLat.ToString("0#.#####");
+                        view.textBoxLatitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude) + " " + minLat.ToString("0#", cr.defaultNFI) + " " + secLat.ToString("0#.#####", cr.defaultNFI);
                         break;
                     case 1: //Degree Minute Decimal
                         minLat = (Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude)
                             - (int)Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude)) * 60;
-                        view.textBoxLatitude_Text = ((int)db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude).ToString() + " " + minLat.ToString("0#.######");                            
+                        view.textBoxLatitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude) + " " + minLat.ToString("0#.######", cr.defaultNFI);
                         break;
                     case 2: //Decimal Degree
                     default:
-                        view.textBoxLatitude_Text = db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude.ToString("###.########");
+                        view.textBoxLatitude_Text = db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude.ToString("###.########", cr.defaultNFI);
                         break;
                 }
                 switch (PocketMaxRegistryHandler.Instance.DMSTypeIndex)
@@ -459,24 +459,24 @@ namespace PM3
                             - (int)Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude)) * 60;
                         secLon = (minLon - (int)minLon) * 60;
                         minLon = (int)minLon;
-                        view.textBoxLongitude_Text = ((int)db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude).ToString() + " " + minLon.ToString("0#") + " " + secLon.ToString("0#.#####");
+                        view.textBoxLongitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude) + " " + minLon.ToString("0#", cr.defaultNFI) + " " + secLon.ToString("0#.#####", cr.defaultNFI);
                         break;
                     case 1: //Degree Minute Decimal
                         minLon = (Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude)
                             - (int)Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude)) * 60;                          
-                        view.textBoxLongitude_Text = ((int)db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude).ToString() + " " + minLon.ToString("0#.######");
+                        view.textBoxLongitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude) + " " + minLon.ToString("0#.######", cr.defaultNFI);
                         break;
                     case 2: //Decimal Degree
                     default:
-                        view.textBoxLongitude_Text = db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude.ToString("###.########");
+                        view.textBoxLongitude_Text = db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude.ToString("###.########", cr.defaultNFI);
                         break;
                 }
                 if (PocketMaxRegistryHandler.Instance.HeightTypeIndex == 1)
                     //Display Ellipsoidal Height in Feet
-                    view.textBoxHeight_Text = (db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].fHeight * 3.28084f).ToString();
+                    view.textBoxHeight_Text = (db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].fHeight * 3.28084f).ToString(cr.defaultNFI);
                 else
                     //Display Ellipsoidal Height in Meters
-                    view.textBoxHeight_Text = db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].fHeight.ToString();
+                    view.textBoxHeight_Text = db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].fHeight.ToString(cr.defaultNFI);
             }
             //This exception is for the case where the knownCoords have not been initialized (this really shouldn't occur nowadays)
             catch (Exception)
@@ -490,6 +490,11 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+        }
+
+        private string DegreesText(double value)
+        {
+            return ((value < 0 && (int)value == 0) ? "-" : "") + ((int)value).ToString(cr.defaultNFI);
         }
     }
 }
