@@ -207,6 +207,8 @@ namespace PM3
                 view.labelStatusLine3_Text = "";
                 //Close the Stream
                 view.SerialConnection.Stream.Close();
+                view.HideControlButtons();
+                return;
             }
             view.labelStatusLine1_Text = "Demo Mode";
             view.ShowControlButtons();
@@ -418,7 +420,7 @@ namespace PM3
                     //Close the Stream
                     view.SerialConnection.Stream.Close();
                     // Closing a serial stream also hides the launch buttons. The socket branch
-                    // below leaves them as they are.
+                    // below does the same.
                     if (view.InvokeRequired)
                         view.Invoke(new InvokeDelegate(view.HideControlButtons), null);
                     else
@@ -448,6 +450,10 @@ namespace PM3
                     view.labelStatusLine3_Text = "";
                     //Close the Stream
                     view.SerialConnection.Stream.Close();
+                    if (view.InvokeRequired)
+                        view.Invoke(new InvokeDelegate(view.HideControlButtons), null);
+                    else
+                        view.HideControlButtons();
                 }
             }
 		}
