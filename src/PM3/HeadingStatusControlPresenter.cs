@@ -162,7 +162,7 @@ namespace PM3
                 int XX2 = Convert.ToInt32(width / 2) + Convert.ToInt32(radius * Math.Sin(angleRadians));
                 int YY2 = Convert.ToInt32(height / 2) + Convert.ToInt32(radius * Math.Cos(angleRadians));
 
-                graphics.DrawLine(new Pen(System.Drawing.Color.Red, 1), Convert.ToInt32(width / 2), Convert.ToInt32(height / 2), XX2, YY2);
+                using (Pen redPen = new Pen(System.Drawing.Color.Red, 1)) graphics.DrawLine(redPen, Convert.ToInt32(width / 2), Convert.ToInt32(height / 2), XX2, YY2);
             }
 
             graphics.FillEllipse(grayBrush, rect.X + 6, rect.Y + 6, rect.Width - 12, rect.Height - 12);
@@ -225,6 +225,11 @@ namespace PM3
             graphics.DrawLine(orangePen, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, XX3, YY3);
 
             g.DrawImage(b, 0, 0);
+            stringFont.Dispose();
+            stringBrush.Dispose();
+            blackStringBrush.Dispose();
+            graphics.Dispose();
+            b.Dispose();
         }
 
         /// <summary>
@@ -296,6 +301,10 @@ namespace PM3
 
 
             g.DrawImage(b, 0, 0);
+            stringFont.Dispose();
+            stringBrush.Dispose();
+            graphics.Dispose();
+            b.Dispose();
         }
 
         /// <summary>
@@ -374,6 +383,10 @@ namespace PM3
             // Copied to the panel even when the needle block throws, so the dial face is still
             // shown.
             g.DrawImage(b, 0, 0);
+            stringFont.Dispose();
+            stringBrush.Dispose();
+            graphics.Dispose();
+            b.Dispose();
         }
     }
 }
