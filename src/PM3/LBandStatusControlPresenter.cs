@@ -58,21 +58,21 @@ namespace PM3
 
         // Frequencies are compared as text rounded to four decimals, so small float differences in
         // the stored value still match; anything else shows Unknown.
-        if (this.db.Omnistar_FreqUsed.ToString("0.0000") == "1557.8450")
+        if (this.db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1557.8450")
           this.view.textBoxSpotBeam_Text = "Eastern U.S. - MSV-E";
-        else if (this.db.Omnistar_FreqUsed.ToString("0.0000") == "1557.8350")
+        else if (this.db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1557.8350")
           this.view.textBoxSpotBeam_Text = "Central U.S. - MSV-C";
-        else if (this.db.Omnistar_FreqUsed.ToString("0.0000") == "1557.8550")
+        else if (this.db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1557.8550")
           this.view.textBoxSpotBeam_Text = "Western U.S. - MSV-W";
-        else if ((this.db.Omnistar_FreqUsed.ToString("0.0000") == "1539.9325") &&
+        else if ((this.db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1539.9325") &&
             (CommonCode.GPSDatabase.Instance.DataRxConfig.fApproximateLongitude < 0.0F))
           this.view.textBoxSpotBeam_Text = "Americas,Caribbean - ASAT";
-        else if ((this.db.Omnistar_FreqUsed.ToString("0.0000") == "1539.9225") &&
+        else if ((this.db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1539.9225") &&
             (CommonCode.GPSDatabase.Instance.DataRxConfig.fApproximateLongitude > 0.0F))
           this.view.textBoxSpotBeam_Text = "Asia,Pacific Islands - PASAT";
-        else if (this.db.Omnistar_FreqUsed.ToString("0.0000") == "1537.4400")
+        else if (this.db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1537.4400")
           this.view.textBoxSpotBeam_Text = "Europe,Africa,Middle East - EUSAT";
-        else if (this.db.Omnistar_FreqUsed.ToString("0.0000") == "1535.1850")
+        else if (this.db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1535.1850")
           this.view.textBoxSpotBeam_Text = "Australia,Far East - AUSAT";
         else this.view.textBoxSpotBeam_Text = "Unknown";
 
