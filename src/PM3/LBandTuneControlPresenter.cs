@@ -116,13 +116,14 @@ namespace PM3
 
         private void view_buttonManualTuneClick(object sender, System.EventArgs e)
         {
-            // Both fields must be non-empty. Non-numeric frequency text makes double.Parse throw
-            // out of this handler.
-            if ((view.comboBoxManualFreq_Text != "") && (view.comboBoxManualDatarate_Text != ""))
+            // Both fields must be non-empty. Non-numeric frequency text sends nothing.
+            double freq;
+            if ((view.comboBoxManualFreq_Text != "") && (view.comboBoxManualDatarate_Text != "")
+                && double.TryParse(view.comboBoxManualFreq_Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, cr.userNFI, out freq))
             {
                 // Read in the user's culture, scaled by 1000 and written with the en-US separator.
                 // Example: "1557,845" in a comma culture gives 1557845, so "$JFREQ,1557845,1200".
-                string cmd = "$JFREQ," + ((double.Parse(view.comboBoxManualFreq_Text, cr.userNFI)) * 1000.0).ToString("#.##", cr.defaultNFI) + "," + view.comboBoxManualDatarate_Text;
+                string cmd = "$JFREQ," + (freq * 1000.0).ToString("#.##", cr.defaultNFI) + "," + view.comboBoxManualDatarate_Text;
                 OnWriteLine(cmd); //format: $JFREQ,<freq>,{1200,600}
             }
         }
