@@ -65,10 +65,8 @@ namespace PM3
                 // send any data needed to passthrough ports
                 if ((db.LinkOutput) && (db.TemporaryLinkOutputData.Length > 0))
                 {
-                    // The lock object is the current string instance. Assigning a new string
-                    // inside the block means later lockers use a different object, so this lock
-                    // only guards against code holding this same instance.
-                    lock (db.TemporaryLinkOutputData)
+                    // The database is the lock object, the same one its appends take.
+                    lock (db)
                     {
                         view.WriteLinkPort(db.TemporaryLinkOutputData, false);
                         db.TemporaryLinkOutputData = "";
@@ -132,7 +130,7 @@ namespace PM3
         {
             /* User pushes "Send" */
             OnWriteLine(view.comboBoxLinkCommands_Text);
-            lock (db.LinkData)
+            lock (db)
             {
                 db.LinkData += view.comboBoxLinkCommands_Text + "\r\n";
             }

@@ -90,7 +90,7 @@ namespace PM3
                     // display.
                     SerialConnection.Stream.WriteBytes(bytes, len);
                 }
-                lock (db.LinkData)  // Block thread if previous string still in use
+                lock (db)  // Block thread if previous string still in use
                 {
                     // Code page 1252 is single-byte, so each byte gives exactly one character. A
                     // message split across two events decodes without carried-over state, e.g. 5
@@ -114,7 +114,7 @@ namespace PM3
                     serialPortLink.DiscardInBuffer();
                     serialPortLink.DiscardOutBuffer();
                     serialPortLink.Close();
-                    lock (db.LinkData)  // Block thread if previous string still in use
+                    lock (db)  // Block thread if previous string still in use
                     {
                         db.LinkData = "";
                     }
