@@ -109,7 +109,12 @@ namespace PM3
                                     if (tsDelay_ms > 0)
                                     {
                                         view.textBoxFileData_Text += "Waiting " + (tsDelay_ms / 1000).ToString() + " seconds...\r\n";
-                                        Thread.Sleep(tsDelay_ms);
+                                        int waitUntil = Environment.TickCount + tsDelay_ms;
+                                        while (Environment.TickCount - waitUntil < 0)
+                                        {
+                                            Application.DoEvents();
+                                            Thread.Sleep(50);
+                                        }
                                         continue;
                                     }
                                 }
@@ -160,6 +165,7 @@ namespace PM3
             view.labelStatus_Text = "Re-querying receiver config...";
             view.SerialConnection.Configurator.ReQueryReceiverSettings();
             view.labelStatus_Text = "Done.";
+            view.SerialConnection.Stream.IgnoreTimeout = this.saveIgnoreTimeoutState;
 
             view.buttonClose_Enabled = true;
             view.buttonDisconnectClose_Enabled = true;
