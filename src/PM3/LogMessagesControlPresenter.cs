@@ -303,6 +303,16 @@ namespace PM3
 					WriteOutBytes(messageBytes);
 					return;
 				}
+				if (completeMessage.StartsWith("$PASHR,") && db.LogMessagesConfig.fPASHRRate > 0)
+				{
+					WriteOutBytes(messageBytes);
+					return;
+				}
+				if (completeMessage.StartsWith(":") && db.LogMessagesConfig.fPTSS1Rate > 0)
+				{
+					WriteOutBytes(messageBytes);
+					return;
+				}
 				// "$>JRTK," is treated as RTK status, so it is logged only when RTKSTAT is
 				// enabled. It is excluded from the catch-all below so the same line is not written
 				// twice.
