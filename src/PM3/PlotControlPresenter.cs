@@ -374,6 +374,8 @@ namespace PM3
       catch (System.Exception)
       {
       }
+      g.Dispose();
+      bitmap.Dispose();
     }
 
   }
