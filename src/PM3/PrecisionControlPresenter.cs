@@ -222,6 +222,8 @@ namespace PM3
 
             screenMemoryGraphics.DrawRectangle(blackPen, clientRect);
             formGraphics.DrawImage(graphicsMemory, 0, 0);
+            screenMemoryGraphics.Dispose();
+            graphicsMemory.Dispose();
         }
         Point RotatePoint(Point inPt, double radians)
         {
