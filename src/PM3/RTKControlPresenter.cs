@@ -67,8 +67,11 @@ namespace PM3
 		}
 		private void view_ControlDisposed(object sender, EventArgs e)
 		{
-			// The timer keeps running after disposal, but this flag makes its ticks do nothing.
+			// The timer is stopped and released with the view; this flag makes any pending tick do nothing.
 			TimerEnabled = false;
+			timer1.Stop();
+			timer1.Tick -= new EventHandler(this.timer1_Tick);
+			timer1.Dispose();
 		}
 	}
 }
