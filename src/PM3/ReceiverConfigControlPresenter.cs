@@ -123,28 +123,35 @@ namespace PM3
             this.view.propertiesControlView1_Enabled = false;
             this.view.buttonFactoryReset_Enabled = false;
             this.view.buttonResetAlmanac_Enabled = false;
-            if (MessageBox.Show("Are you sure you want to perform a factory reset?", "Factory Reset", 
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            try
             {
-                this.view.panelResetStatus_Visible = true;
-                // The command goes to the receiver first, then is echoed into the terminal log
-                // with blank lines around it.
-                this.OnWriteLine("$JRESET,BOOT");
-                db.AddToTerminalData("\r\n$JRESET,BOOT\r\n\r\n");
-                // 50 × 200 ms = 10 s spent on the UI thread before the re-query; window messages
-                // are not pumped during the wait.
-                for (int a = 0; a < 50; a++)
+                if (MessageBox.Show("Are you sure you want to perform a factory reset?", "Factory Reset", 
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    Thread.Sleep(200);
+                    this.view.panelResetStatus_Visible = true;
+                    // The command goes to the receiver first, then is echoed into the terminal log
+                    // with blank lines around it.
+                    this.OnWriteLine("$JRESET,BOOT");
+                    db.AddToTerminalData("\r\n$JRESET,BOOT\r\n\r\n");
+                    // 50 × 200 ms = 10 s spent on the UI thread before the re-query; window messages
+                    // are pumped between the sleeps.
+                    for (int a = 0; a < 50; a++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(200);
+                    }
+                    // Re-reads the receiver so the read-only "Current" column reflects its state after
+                    // the reset.
+                    view.SerialConnection.Configurator.ReQueryReceiverSettings();
                 }
-                // Re-reads the receiver so the read-only "Current" column reflects its state after
-                // the reset.
-                view.SerialConnection.Configurator.ReQueryReceiverSettings();
             }
-            this.view.buttonFactoryReset_Enabled = true;
-            this.view.buttonResetAlmanac_Enabled = true;
-            this.view.propertiesControlView1_Enabled = true;
-            this.view.panelResetStatus_Visible = false;
+            finally
+            {
+                this.view.buttonFactoryReset_Enabled = true;
+                this.view.buttonResetAlmanac_Enabled = true;
+                this.view.propertiesControlView1_Enabled = true;
+                this.view.panelResetStatus_Visible = false;
+            }
         }
         /// <summary>
         /// Follows the same sequence as the factory reset but sends "$JRESET,ALL". The order of
@@ -155,22 +162,29 @@ namespace PM3
             this.view.buttonFactoryReset_Enabled = false;
             this.view.buttonResetAlmanac_Enabled = false;
             this.view.propertiesControlView1_Enabled = false;
-            if (MessageBox.Show("Are you sure you want to perform an almanac factory reset?", "Factory Reset", 
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            try
             {
-                this.view.panelResetStatus_Visible = true;
-                this.OnWriteLine("$JRESET,ALL");
-                db.AddToTerminalData("\r\n$JRESET,ALL\r\n\r\n");
-                for (int a = 0; a < 50; a++)
+                if (MessageBox.Show("Are you sure you want to perform an almanac factory reset?", "Factory Reset", 
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    Thread.Sleep(200);
+                    this.view.panelResetStatus_Visible = true;
+                    this.OnWriteLine("$JRESET,ALL");
+                    db.AddToTerminalData("\r\n$JRESET,ALL\r\n\r\n");
+                    for (int a = 0; a < 50; a++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(200);
+                    }
+                    view.SerialConnection.Configurator.ReQueryReceiverSettings();
                 }
-                view.SerialConnection.Configurator.ReQueryReceiverSettings();
             }
-            this.view.buttonFactoryReset_Enabled = true;
-            this.view.buttonResetAlmanac_Enabled = true;
-            this.view.propertiesControlView1_Enabled = true;
-            this.view.panelResetStatus_Visible = false;
+            finally
+            {
+                this.view.buttonFactoryReset_Enabled = true;
+                this.view.buttonResetAlmanac_Enabled = true;
+                this.view.propertiesControlView1_Enabled = true;
+                this.view.panelResetStatus_Visible = false;
+            }
         }
         /// <summary>
         /// Runs every 2 s once loaded, re-reading row values into the grid until the control is
