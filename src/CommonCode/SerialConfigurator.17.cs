@@ -249,7 +249,7 @@ namespace CommonCode
 
             // Only a change into "IDLE" sends a mode command here. Leaving IDLE is not sent by
             // this block; the DIRECT, LINK, NTRIP and SERVER blocks each send their own $GSMCFG
-            // sentence when their fields change.
+            // sentence when their fields change, and LINK's also on a change into LINK.
             if (db.OriginalS320Config.sGSMMode != db.DataS320Config.sGSMMode
                     && db.DataS320Config.sGSMMode == "IDLE")
             {
@@ -259,7 +259,8 @@ namespace CommonCode
             }
 
 
-            if (db.OriginalS320Config.LINKPhoneNumber != db.DataS320Config.LINKPhoneNumber)
+            if (db.OriginalS320Config.LINKPhoneNumber != db.DataS320Config.LINKPhoneNumber
+                || (db.OriginalS320Config.sGSMMode != db.DataS320Config.sGSMMode && db.DataS320Config.sGSMMode == "LINK"))
             {
                 OnWriteLine(JUpdatePrefix + "$GSMCFG,LINK," + db.DataS320Config.LINKPhoneNumber + s);
                 db.SaveStatusString = "S320: set Link # to: " + db.DataS320Config.LINKPhoneNumber;

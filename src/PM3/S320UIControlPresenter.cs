@@ -208,6 +208,7 @@ namespace PM3
         {
             view.labelStatus_Text = "";
             string beginCommandLine = "$JRELAY,PORTC,";
+            bool wasUpdate = view.buttonSetup_Text == "Update";
 
             // The button caption works as a state flag. "Update" appears after a mode setup
             // succeeds and writes the page's edits. Any other caption runs the sequence for the
@@ -371,6 +372,7 @@ namespace PM3
                             }
                             // IDLE and LINK send no GSMCFG line. The mode change reaches the
                             // device only through the written-out settings.
+                            db.DataS320Config.sGSMMode = "IDLE";
                             view.labelStatus_Text = "Writing out S320 settings...";
                             WriteOutS30Settings();
                             view.labelStatus_Text = "Re-querying S320 settings...";
@@ -416,6 +418,7 @@ namespace PM3
                                     }
                                 }
                             }
+                            db.DataS320Config.sGSMMode = "LINK";
                             view.labelStatus_Text = "Writing out S320 settings...";
                             WriteOutS30Settings();
                             view.labelStatus_Text = "Re-querying S320 settings...";
@@ -634,6 +637,7 @@ namespace PM3
             }
 
             //Store user's selected mode
+            if (!wasUpdate && view.buttonSetup_Text == "Update")
             switch (view.comboBoxSetup_SelectedIndex)
             {
                 case 0:
@@ -655,7 +659,6 @@ namespace PM3
                     db.DataS320Config.sGSMMode = "NTRIP";
                     break;
                 default:
-                    db.DataS320Config.sGSMMode = "";
                     break;
             }
         }
@@ -1017,8 +1020,8 @@ namespace PM3
                         view.propertiesControlView1_Rows.Add(row43);
                         view.propertiesControlView1_Rows.Add(row44);
                         view.propertiesControlView1_Rows.Add(row45);
+                        view.propertiesControlView1_Rows.Add(row46);
                         view.propertiesControlView1_Rows.Add(row47);
-                        view.propertiesControlView1_Rows.Add(row36);
                     }
                 }
                 else
@@ -1040,8 +1043,8 @@ namespace PM3
                         view.propertiesControlView1_Rows.Add(row43);
                         view.propertiesControlView1_Rows.Add(row44);
                         view.propertiesControlView1_Rows.Add(row45);
+                        view.propertiesControlView1_Rows.Add(row46);
                         view.propertiesControlView1_Rows.Add(row47);
-                        view.propertiesControlView1_Rows.Add(row36);
                     }
                     else if (view.comboBoxSetup_SelectedIndex == 5)
                     {
