@@ -283,6 +283,8 @@ namespace PM3 {
       catch (Exception ex)
       {
       }
+      graphics.Dispose();
+      bitmap.Dispose();
     }
 
     void timer1_Tick(object sender, EventArgs e)
