@@ -406,6 +406,8 @@ namespace PM3
 
 			//Draw PlotImage onto e.Graphics
 			g.DrawImage(PlotImage, 0, 0);
+			MemoryGraphics.Dispose();
+			PlotImage.Dispose();
 		}
 	}
 }
