@@ -37,6 +37,14 @@ namespace PM3
             // The presenter subscribes to a singleton, so every exit path unsubscribes; otherwise
             // the database keeps this presenter and its view alive after the dialog closes.
             db.SaveStatusStringChanged += new EventHandler(db_SaveStatusStringChanged);
+            Form form = view as Form;
+            if (form != null)
+                form.Closed += new EventHandler(view_Closed);
+        }
+
+        private void view_Closed(object sender, EventArgs e)
+        {
+            db.SaveStatusStringChanged -= new EventHandler(db_SaveStatusStringChanged);
         }
 
         #endregion // Constructor and Initialization
