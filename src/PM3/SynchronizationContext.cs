@@ -16,13 +16,16 @@ namespace PM3
         {
             get
             {
-                // Each read replaces the shared static control, so Post and Send on every instance
-                // target the control made by the latest read, on the thread that read it.
-                context = new SynchronizationContext();
-                contextControl = new System.Windows.Forms.Control();
-                // Reading Handle creates the window now, which BeginInvoke and Invoke need before
-                // they can marshal calls.
-                IntPtr h = contextControl.Handle;
+                // The first read creates the shared static control, so Post and Send on every instance
+                // target the control made by that read, on the thread that made it.
+                if (contextControl == null)
+                {
+                    context = new SynchronizationContext();
+                    contextControl = new System.Windows.Forms.Control();
+                    // Reading Handle creates the window now, which BeginInvoke and Invoke need before
+                    // they can marshal calls.
+                    IntPtr h = contextControl.Handle;
+                }
                 return (contextControl == null) ? (null) : (context);
             }
         }
