@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -34,92 +35,90 @@ namespace CommonCode
             // ports line up.
             if (DataConfigPortM.fBin100Rate > 0)
             {
-                // The rate is concatenated with the current culture's number format, because
-                // string concatenation formats the number through its ToString. A fractional rate
-                // such as 0.5 comes out as "0.5" under a culture with a point separator but "0,5"
-                // under one with a comma, and the comma would split the rate into an extra field
-                // of the line.
-                writeConfigStream.WriteLine(methodName + "$JBIN,100," + DataConfigPortM.fBin100Rate + portSpecifier);
+                // The rate is formatted with the invariant culture, so a fractional rate such as
+                // 0.5 comes out as "0.5" and never as "0,5", which would split the rate into an
+                // extra field of the line.
+                writeConfigStream.WriteLine(methodName + "$JBIN,100," + DataConfigPortM.fBin100Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin1Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,1," + DataConfigPortM.fBin1Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,1," + DataConfigPortM.fBin1Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin2Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,2," + DataConfigPortM.fBin2Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,2," + DataConfigPortM.fBin2Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin62Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,62," + DataConfigPortM.fBin62Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,62," + DataConfigPortM.fBin62Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin65Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,65," + DataConfigPortM.fBin65Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,65," + DataConfigPortM.fBin65Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin66Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,66," + DataConfigPortM.fBin66Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,66," + DataConfigPortM.fBin66Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin69Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,69," + DataConfigPortM.fBin69Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,69," + DataConfigPortM.fBin69Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin76Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,76," + DataConfigPortM.fBin76Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,76," + DataConfigPortM.fBin76Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin80Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,80," + DataConfigPortM.fBin80Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,80," + DataConfigPortM.fBin80Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin89Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,89," + DataConfigPortM.fBin89Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,89," + DataConfigPortM.fBin89Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin93Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,93," + DataConfigPortM.fBin93Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,93," + DataConfigPortM.fBin93Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin94Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,94," + DataConfigPortM.fBin94Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,94," + DataConfigPortM.fBin94Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin95Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,95," + DataConfigPortM.fBin95Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,95," + DataConfigPortM.fBin95Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin96Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,96," + DataConfigPortM.fBin96Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,96," + DataConfigPortM.fBin96Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin97Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,97," + DataConfigPortM.fBin97Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,97," + DataConfigPortM.fBin97Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin98Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,98," + DataConfigPortM.fBin98Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,98," + DataConfigPortM.fBin98Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fBin99Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,99," + DataConfigPortM.fBin99Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,99," + DataConfigPortM.fBin99Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // From here on the messages are written as "$JASC" lines. The text after the comma is
@@ -128,87 +127,87 @@ namespace CommonCode
             // fields yield two different lines.
             if (DataConfigPortM.fCMRRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,CMR," + DataConfigPortM.fCMRRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,CMR," + DataConfigPortM.fCMRRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fDFXRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,DFX," + DataConfigPortM.fDFXRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,DFX," + DataConfigPortM.fDFXRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fHEVRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPHEV," + DataConfigPortM.fHEVRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPHEV," + DataConfigPortM.fHEVRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGGARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGGA," + DataConfigPortM.fGGARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGGA," + DataConfigPortM.fGGARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGLGSVRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GLGSV," + DataConfigPortM.fGLGSVRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GLGSV," + DataConfigPortM.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGLLRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGLL," + DataConfigPortM.fGLLRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGLL," + DataConfigPortM.fGLLRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGNGNSRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GNGNS," + DataConfigPortM.fGNGNSRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GNGNS," + DataConfigPortM.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGNGSARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GNGSA," + DataConfigPortM.fGNGSARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GNGSA," + DataConfigPortM.fGNGSARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGNSRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGNS," + DataConfigPortM.fGNSRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGNS," + DataConfigPortM.fGNSRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGRSRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGRS," + DataConfigPortM.fGRSRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGRS," + DataConfigPortM.fGRSRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGSARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGSA," + DataConfigPortM.fGSARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGSA," + DataConfigPortM.fGSARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGSTRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGST," + DataConfigPortM.fGSTRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGST," + DataConfigPortM.fGSTRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fGSVRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGSV," + DataConfigPortM.fGSVRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGSV," + DataConfigPortM.fGSVRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fHDTRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPHDT," + DataConfigPortM.fHDTRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPHDT," + DataConfigPortM.fHDTRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fHPRRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPHPR," + DataConfigPortM.fHPRRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPHPR," + DataConfigPortM.fHPRRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fPASHRRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,PASHR," + DataConfigPortM.fPASHRRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,PASHR," + DataConfigPortM.fPASHRRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fPTSS1Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,PTSS1," + DataConfigPortM.fPTSS1Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,PTSS1," + DataConfigPortM.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // This name takes two comma-separated fields, "PSAT,RTKSTAT", so the rate is the
@@ -217,48 +216,48 @@ namespace CommonCode
             // field.
             if (DataConfigPortM.fRTKSTATRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,PSAT,RTKSTAT," + DataConfigPortM.fRTKSTATRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,PSAT,RTKSTAT," + DataConfigPortM.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // The field is fRD1Rate but the name written is "D1", without the R.
             if (DataConfigPortM.fRD1Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,D1," + DataConfigPortM.fRD1Rate + portSpecifier); 
+                writeConfigStream.WriteLine(methodName + "$JASC,D1," + DataConfigPortM.fRD1Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier); 
             }
 
             if (DataConfigPortM.fRMCRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPRMC," + DataConfigPortM.fRMCRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPRMC," + DataConfigPortM.fRMCRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fROTRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPROT," + DataConfigPortM.fROTRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPROT," + DataConfigPortM.fROTRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fROXRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,ROX," + DataConfigPortM.fROXRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,ROX," + DataConfigPortM.fROXRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fRRERate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPRRE," + DataConfigPortM.fRRERate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPRRE," + DataConfigPortM.fRRERate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fRTCM3Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,RTCM3," + DataConfigPortM.fRTCM3Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,RTCM3," + DataConfigPortM.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fVTGRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPVTG," + DataConfigPortM.fVTGRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPVTG," + DataConfigPortM.fVTGRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigPortM.fZDARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPZDA," + DataConfigPortM.fZDARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPZDA," + DataConfigPortM.fZDARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // The baud rate is an integer, unlike the message rates, and is checked last so it is

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using System.Globalization;
 using System.Threading;
 
 #pragma warning disable 642 // empty while block
@@ -330,7 +331,7 @@ namespace CommonCode
                 // 95 and then 65 go out ahead of 100, 1 and 2, while the turn-off pass sends 100
                 // first and reaches 65 and 95 in numeric order. Keep that in mind if either list
                 // is reordered or regenerated from the other.
-                OnWriteLine(strC + "$JBIN,95," + db.LogMessagesConfig.fBin95Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,95," + db.LogMessagesConfig.fBin95Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
@@ -338,7 +339,7 @@ namespace CommonCode
             // that produces, for example "1" or "0.2", is sent as the rate field unchanged.
             if (db.LogMessagesConfig.fBin65Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,65," + db.LogMessagesConfig.fBin65Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,65," + db.LogMessagesConfig.fBin65Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
@@ -346,91 +347,91 @@ namespace CommonCode
             // skipping 65 and 95, which were already sent above.
             if (db.LogMessagesConfig.fBin100Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,100," + db.LogMessagesConfig.fBin100Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,100," + db.LogMessagesConfig.fBin100Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin1Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,1," + db.LogMessagesConfig.fBin1Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,1," + db.LogMessagesConfig.fBin1Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin2Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,2," + db.LogMessagesConfig.fBin2Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,2," + db.LogMessagesConfig.fBin2Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin62Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,62," + db.LogMessagesConfig.fBin62Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,62," + db.LogMessagesConfig.fBin62Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin66Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,66," + db.LogMessagesConfig.fBin66Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,66," + db.LogMessagesConfig.fBin66Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin69Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,69," + db.LogMessagesConfig.fBin69Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,69," + db.LogMessagesConfig.fBin69Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin76Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,76," + db.LogMessagesConfig.fBin76Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,76," + db.LogMessagesConfig.fBin76Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin80Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,80," + db.LogMessagesConfig.fBin80Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,80," + db.LogMessagesConfig.fBin80Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin89Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,89," + db.LogMessagesConfig.fBin89Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,89," + db.LogMessagesConfig.fBin89Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin93Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,93," + db.LogMessagesConfig.fBin93Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,93," + db.LogMessagesConfig.fBin93Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin94Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,94," + db.LogMessagesConfig.fBin94Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,94," + db.LogMessagesConfig.fBin94Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin96Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,96," + db.LogMessagesConfig.fBin96Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,96," + db.LogMessagesConfig.fBin96Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin97Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,97," + db.LogMessagesConfig.fBin97Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,97," + db.LogMessagesConfig.fBin97Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin98Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,98," + db.LogMessagesConfig.fBin98Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,98," + db.LogMessagesConfig.fBin98Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fBin99Rate > 0)
             {
-                OnWriteLine(strC + "$JBIN,99," + db.LogMessagesConfig.fBin99Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JBIN,99," + db.LogMessagesConfig.fBin99Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
@@ -439,115 +440,115 @@ namespace CommonCode
             // can also be switched off.
             if (db.LogMessagesConfig.fCMRRate > 0)
             {
-                OnWriteLine(strC + "$JASC,CMR," + db.LogMessagesConfig.fCMRRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,CMR," + db.LogMessagesConfig.fCMRRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fDFXRate > 0)
             {
-                OnWriteLine(strC + "$JASC,DFX," + db.LogMessagesConfig.fDFXRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,DFX," + db.LogMessagesConfig.fDFXRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fROXRate > 0)
             {
-                OnWriteLine(strC + "$JASC,ROX," + db.LogMessagesConfig.fROXRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,ROX," + db.LogMessagesConfig.fROXRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fRTCM3Rate > 0)
             {
-                OnWriteLine(strC + "$JASC,RTCM3," + db.LogMessagesConfig.fRTCM3Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,RTCM3," + db.LogMessagesConfig.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fHEVRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPHEV," + db.LogMessagesConfig.fHEVRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPHEV," + db.LogMessagesConfig.fHEVRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGGARate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPGGA," + db.LogMessagesConfig.fGGARate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPGGA," + db.LogMessagesConfig.fGGARate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGLGSVRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GLGSV," + db.LogMessagesConfig.fGLGSVRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GLGSV," + db.LogMessagesConfig.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGLLRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPGLL," + db.LogMessagesConfig.fGLLRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPGLL," + db.LogMessagesConfig.fGLLRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGNGNSRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GNGNS," + db.LogMessagesConfig.fGNGNSRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GNGNS," + db.LogMessagesConfig.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGNGSARate > 0)
             {
-                OnWriteLine(strC + "$JASC,GNGSA," + db.LogMessagesConfig.fGNGSARate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GNGSA," + db.LogMessagesConfig.fGNGSARate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGNSRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPGNS," + db.LogMessagesConfig.fGNSRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPGNS," + db.LogMessagesConfig.fGNSRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGRSRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPGRS," + db.LogMessagesConfig.fGRSRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPGRS," + db.LogMessagesConfig.fGRSRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGSARate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPGSA," + db.LogMessagesConfig.fGSARate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPGSA," + db.LogMessagesConfig.fGSARate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGSTRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPGST," + db.LogMessagesConfig.fGSTRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPGST," + db.LogMessagesConfig.fGSTRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fGSVRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPGSV," + db.LogMessagesConfig.fGSVRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPGSV," + db.LogMessagesConfig.fGSVRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fHDTRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPHDT," + db.LogMessagesConfig.fHDTRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPHDT," + db.LogMessagesConfig.fHDTRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fHPRRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPHPR," + db.LogMessagesConfig.fHPRRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPHPR," + db.LogMessagesConfig.fHPRRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fPASHRRate > 0)
             {
-                OnWriteLine(strC + "$JASC,PASHR," + db.LogMessagesConfig.fPASHRRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,PASHR," + db.LogMessagesConfig.fPASHRRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fPTSS1Rate > 0)
             {
-                OnWriteLine(strC + "$JASC,PTSS1," + db.LogMessagesConfig.fPTSS1Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,PTSS1," + db.LogMessagesConfig.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
@@ -555,37 +556,37 @@ namespace CommonCode
             {
                 // The rate field comes after "PSAT,RTKSTAT," just as in the turn-off command. For
                 // a rate of 5 this sends "$JASC,PSAT,RTKSTAT,5".
-                OnWriteLine(strC + "$JASC,PSAT,RTKSTAT," + db.LogMessagesConfig.fRTKSTATRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,PSAT,RTKSTAT," + db.LogMessagesConfig.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fRD1Rate > 0)
             {
-                OnWriteLine(strC + "$JASC,D1," + db.LogMessagesConfig.fRD1Rate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,D1," + db.LogMessagesConfig.fRD1Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fRMCRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPRMC," + db.LogMessagesConfig.fRMCRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPRMC," + db.LogMessagesConfig.fRMCRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fROTRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPROT," + db.LogMessagesConfig.fROTRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPROT," + db.LogMessagesConfig.fROTRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fRRERate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPRRE," + db.LogMessagesConfig.fRRERate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPRRE," + db.LogMessagesConfig.fRRERate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
             if (db.LogMessagesConfig.fVTGRate > 0)
             {
-                OnWriteLine(strC + "$JASC,GPVTG," + db.LogMessagesConfig.fVTGRate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPVTG," + db.LogMessagesConfig.fVTGRate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
@@ -593,7 +594,7 @@ namespace CommonCode
             {
                 // The last message written. Any message added to either method should get an entry
                 // in both, guarded by the same rate field and its "greater than zero" check.
-                OnWriteLine(strC + "$JASC,GPZDA," + db.LogMessagesConfig.fZDARate.ToString() + checksumStr);
+                OnWriteLine(strC + "$JASC,GPZDA," + db.LogMessagesConfig.fZDARate.ToString(CultureInfo.InvariantCulture) + checksumStr);
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 

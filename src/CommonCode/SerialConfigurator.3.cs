@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Microsoft.Win32;
 using System.Threading;
 using System.Windows.Forms;
@@ -28,7 +29,7 @@ namespace CommonCode
             {
                 // Binary messages use $JBIN with the message number, then the rate, then the port.
                 // Here, a rate of 5 gives "$JBIN,100,5,PORTB".
-                this.OnWriteLine(cmdWithCR + "$JBIN,100," + db.DataConfigPortB.fBin100Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,100," + db.DataConfigPortB.fBin100Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 // The status text shows the string form of the rate, while the command carries the
                 // number's ToString. The two can differ in format.
                 db.SaveStatusString = "PORTB: set Bin100 @ " + db.DataConfigPortB.sBin100Rate;
@@ -41,7 +42,7 @@ namespace CommonCode
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin1Rate > 0)) || (db.DataConfigPortB.fBin1Rate != db.OriginalConfigPortB.fBin1Rate))
             {
                
-                this.OnWriteLine(cmdWithCR + "$JBIN,1," + db.DataConfigPortB.fBin1Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,1," + db.DataConfigPortB.fBin1Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin1 @ " + db.DataConfigPortB.sBin1Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -49,7 +50,7 @@ namespace CommonCode
             // Write Bin2 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin2Rate > 0)) || (db.DataConfigPortB.fBin2Rate != db.OriginalConfigPortB.fBin2Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,2," + db.DataConfigPortB.fBin2Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,2," + db.DataConfigPortB.fBin2Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin2 @ " + db.DataConfigPortB.sBin2Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -57,7 +58,7 @@ namespace CommonCode
             // Write Bin62 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin62Rate > 0)) || (db.DataConfigPortB.fBin62Rate != db.OriginalConfigPortB.fBin62Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,62," + db.DataConfigPortB.fBin62Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,62," + db.DataConfigPortB.fBin62Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin62 @ " + db.DataConfigPortB.sBin62Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -65,7 +66,7 @@ namespace CommonCode
             // Write Bin65 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin65Rate > 0)) || (db.DataConfigPortB.fBin65Rate != db.OriginalConfigPortB.fBin65Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,65," + db.DataConfigPortB.fBin65Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,65," + db.DataConfigPortB.fBin65Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin65 @ " + db.DataConfigPortB.sBin65Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -73,7 +74,7 @@ namespace CommonCode
             // Write Bin66 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin66Rate > 0)) || (db.DataConfigPortB.fBin66Rate != db.OriginalConfigPortB.fBin66Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,66," + db.DataConfigPortB.fBin66Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,66," + db.DataConfigPortB.fBin66Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin66 @ " + db.DataConfigPortB.sBin66Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -82,7 +83,7 @@ namespace CommonCode
             // Write Bin69 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin69Rate > 0)) || (db.DataConfigPortB.fBin69Rate != db.OriginalConfigPortB.fBin69Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,69," + db.DataConfigPortB.fBin69Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,69," + db.DataConfigPortB.fBin69Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin69 @ " + db.DataConfigPortB.sBin69Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -90,7 +91,7 @@ namespace CommonCode
             // Write Bin76 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin76Rate > 0)) || (db.DataConfigPortB.fBin76Rate != db.OriginalConfigPortB.fBin76Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,76," + db.DataConfigPortB.fBin76Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,76," + db.DataConfigPortB.fBin76Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin76 @ " + db.DataConfigPortB.sBin76Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -98,7 +99,7 @@ namespace CommonCode
             // Write Bin80 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin80Rate > 0)) || (db.DataConfigPortB.fBin80Rate != db.OriginalConfigPortB.fBin80Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,80," + db.DataConfigPortB.fBin80Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,80," + db.DataConfigPortB.fBin80Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin80 @ " + db.DataConfigPortB.sBin80Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -106,7 +107,7 @@ namespace CommonCode
             // Write Bin89 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin89Rate > 0)) || (db.DataConfigPortB.fBin89Rate != db.OriginalConfigPortB.fBin89Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,89," + db.DataConfigPortB.fBin89Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,89," + db.DataConfigPortB.fBin89Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin89 @ " + db.DataConfigPortB.sBin89Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -114,7 +115,7 @@ namespace CommonCode
             // Write Bin93 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin93Rate > 0)) || (db.DataConfigPortB.fBin93Rate != db.OriginalConfigPortB.fBin93Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,93," + db.DataConfigPortB.fBin93Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,93," + db.DataConfigPortB.fBin93Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin93 @ " + db.DataConfigPortB.sBin93Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -122,7 +123,7 @@ namespace CommonCode
             // Write Bin94 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin94Rate > 0)) || (db.DataConfigPortB.fBin94Rate != db.OriginalConfigPortB.fBin94Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,94," + db.DataConfigPortB.fBin94Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,94," + db.DataConfigPortB.fBin94Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin94 @ " + db.DataConfigPortB.sBin94Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -130,7 +131,7 @@ namespace CommonCode
             // Write Bin95 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin95Rate > 0)) || (db.DataConfigPortB.fBin95Rate != db.OriginalConfigPortB.fBin95Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,95," + db.DataConfigPortB.fBin95Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,95," + db.DataConfigPortB.fBin95Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin95 @ " + db.DataConfigPortB.sBin95Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -138,7 +139,7 @@ namespace CommonCode
             // Write Bin96 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin96Rate > 0)) || (db.DataConfigPortB.fBin96Rate != db.OriginalConfigPortB.fBin96Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,96," + db.DataConfigPortB.fBin96Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,96," + db.DataConfigPortB.fBin96Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin96 @ " + db.DataConfigPortB.sBin96Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -146,7 +147,7 @@ namespace CommonCode
             // Write Bin97 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin97Rate > 0)) || (db.DataConfigPortB.fBin97Rate != db.OriginalConfigPortB.fBin97Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,97," + db.DataConfigPortB.fBin97Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,97," + db.DataConfigPortB.fBin97Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin97 @ " + db.DataConfigPortB.sBin97Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -154,7 +155,7 @@ namespace CommonCode
             // Write Bin98 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin98Rate > 0)) || (db.DataConfigPortB.fBin98Rate != db.OriginalConfigPortB.fBin98Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,98," + db.DataConfigPortB.fBin98Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,98," + db.DataConfigPortB.fBin98Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin98 @ " + db.DataConfigPortB.sBin98Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -162,7 +163,7 @@ namespace CommonCode
             // Write Bin99 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fBin99Rate > 0)) || (db.DataConfigPortB.fBin99Rate != db.OriginalConfigPortB.fBin99Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JBIN,99," + db.DataConfigPortB.fBin99Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JBIN,99," + db.DataConfigPortB.fBin99Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set Bin99 @ " + db.DataConfigPortB.sBin99Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -172,7 +173,7 @@ namespace CommonCode
             {
                 // Text and other messages use $JASC with the message name, then the rate, then the
                 // port. Here, a rate of 1 gives "$JASC,CMR,1,PORTB".
-                this.OnWriteLine(cmdWithCR + "$JASC,CMR," + db.DataConfigPortB.fCMRRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,CMR," + db.DataConfigPortB.fCMRRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set CMR @ " + db.DataConfigPortB.sCMRRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -180,7 +181,7 @@ namespace CommonCode
             // Write DFX Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fDFXRate > 0)) || (db.DataConfigPortB.fDFXRate != db.OriginalConfigPortB.fDFXRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,DFX," + db.DataConfigPortB.fDFXRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,DFX," + db.DataConfigPortB.fDFXRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set DFX @ " + db.DataConfigPortB.sDFXRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -190,7 +191,7 @@ namespace CommonCode
             {
                 // The name sent here is GPHEV, while the field is named HEV. The receiver matches
                 // on the name in the command.
-                this.OnWriteLine(cmdWithCR + "$JASC,GPHEV," + db.DataConfigPortB.fHEVRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPHEV," + db.DataConfigPortB.fHEVRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPHEV @ " + db.DataConfigPortB.sHEVRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -201,7 +202,7 @@ namespace CommonCode
                 // The field names drop the talker prefix, but the command adds it: GGA is sent as
                 // GPGGA. Adding a message means taking the name from the command, not from the
                 // field.
-                this.OnWriteLine(cmdWithCR + "$JASC,GPGGA," + db.DataConfigPortB.fGGARate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPGGA," + db.DataConfigPortB.fGGARate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPGGA @ " + db.DataConfigPortB.sGGARate;
                 Thread.Sleep(iPauseTime);
             }
@@ -209,7 +210,7 @@ namespace CommonCode
             // Write GLGSV Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fGLGSVRate > 0)) || (db.DataConfigPortB.fGLGSVRate != db.OriginalConfigPortB.fGLGSVRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GLGSV," + db.DataConfigPortB.fGLGSVRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GLGSV," + db.DataConfigPortB.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GLGSV @ " + db.DataConfigPortB.sGLGSVRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -217,7 +218,7 @@ namespace CommonCode
             // Write GLL Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fGLLRate > 0)) || (db.DataConfigPortB.fGLLRate != db.OriginalConfigPortB.fGLLRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPGLL," + db.DataConfigPortB.fGLLRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPGLL," + db.DataConfigPortB.fGLLRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPGLL @ " + db.DataConfigPortB.sGLLRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -225,7 +226,7 @@ namespace CommonCode
             // Write GNGNS Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fGNGNSRate > 0)) || (db.DataConfigPortB.fGNGNSRate != db.OriginalConfigPortB.fGNGNSRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GNGNS," + db.DataConfigPortB.fGNGNSRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GNGNS," + db.DataConfigPortB.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GNGNS @ " + db.DataConfigPortB.sGNGNSRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -233,7 +234,7 @@ namespace CommonCode
             // Write GNGSA Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fGNGSARate > 0)) || (db.DataConfigPortB.fGNGSARate != db.OriginalConfigPortB.fGNGSARate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GNGSA," + db.DataConfigPortB.fGNGSARate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GNGSA," + db.DataConfigPortB.fGNGSARate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GNGSA @ " + db.DataConfigPortB.sGNGSARate;
                 Thread.Sleep(iPauseTime);
             }
@@ -243,7 +244,7 @@ namespace CommonCode
             {
                 // The command sends GPGNS for the GNS field, which is a different sentence from
                 // GNGNS above.
-                this.OnWriteLine(cmdWithCR + "$JASC,GPGNS," + db.DataConfigPortB.fGNSRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPGNS," + db.DataConfigPortB.fGNSRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPGNS @ " + db.DataConfigPortB.sGNSRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -251,7 +252,7 @@ namespace CommonCode
             // Write GRS Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fGRSRate > 0)) || (db.DataConfigPortB.fGRSRate != db.OriginalConfigPortB.fGRSRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPGRS," + db.DataConfigPortB.fGRSRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPGRS," + db.DataConfigPortB.fGRSRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPGRS @ " + db.DataConfigPortB.sGRSRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -259,7 +260,7 @@ namespace CommonCode
             //Write GSA Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fGSARate > 0)) || (db.DataConfigPortB.fGSARate != db.OriginalConfigPortB.fGSARate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPGSA," + db.DataConfigPortB.fGSARate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPGSA," + db.DataConfigPortB.fGSARate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPGSA @ " + db.DataConfigPortB.sGSARate;
                 Thread.Sleep(iPauseTime);
             }
@@ -267,7 +268,7 @@ namespace CommonCode
             // Write GST Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fGSTRate > 0)) || (db.DataConfigPortB.fGSTRate != db.OriginalConfigPortB.fGSTRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPGST," + db.DataConfigPortB.fGSTRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPGST," + db.DataConfigPortB.fGSTRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPGST @ " + db.DataConfigPortB.sGSTRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -275,7 +276,7 @@ namespace CommonCode
             // Write GSV Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fGSVRate > 0)) || (db.DataConfigPortB.fGSVRate != db.OriginalConfigPortB.fGSVRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPGSV," + db.DataConfigPortB.fGSVRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPGSV," + db.DataConfigPortB.fGSVRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPGSV @ " + db.DataConfigPortB.sGSVRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -283,7 +284,7 @@ namespace CommonCode
             // Write HDT Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fHDTRate > 0)) || (db.DataConfigPortB.fHDTRate != db.OriginalConfigPortB.fHDTRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPHDT," + db.DataConfigPortB.fHDTRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPHDT," + db.DataConfigPortB.fHDTRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPHDT @ " + db.DataConfigPortB.sHDTRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -291,7 +292,7 @@ namespace CommonCode
             // Write HPR Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fHPRRate > 0)) || (db.DataConfigPortB.fHPRRate != db.OriginalConfigPortB.fHPRRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPHPR," + db.DataConfigPortB.fHPRRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPHPR," + db.DataConfigPortB.fHPRRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPHPR @ " + db.DataConfigPortB.sHPRRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -299,7 +300,7 @@ namespace CommonCode
             // Write PASHR Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fPASHRRate > 0)) || (db.DataConfigPortB.fPASHRRate != db.OriginalConfigPortB.fPASHRRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,PASHR," + db.DataConfigPortB.fPASHRRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,PASHR," + db.DataConfigPortB.fPASHRRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set PASHR @ " + db.DataConfigPortB.sPASHRRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -307,7 +308,7 @@ namespace CommonCode
             // Write PTSS1 Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fPTSS1Rate > 0)) || (db.DataConfigPortB.fPTSS1Rate != db.OriginalConfigPortB.fPTSS1Rate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,PTSS1," + db.DataConfigPortB.fPTSS1Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,PTSS1," + db.DataConfigPortB.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set PTSS1 @ " + db.DataConfigPortB.sPTSS1Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -317,7 +318,7 @@ namespace CommonCode
             {
                 // This command has an extra field. PSAT and RTKSTAT are separate comma fields
                 // before the rate, for example "$JASC,PSAT,RTKSTAT,2,PORTB".
-                this.OnWriteLine(cmdWithCR + "$JASC,PSAT,RTKSTAT," + db.DataConfigPortB.fRTKSTATRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,PSAT,RTKSTAT," + db.DataConfigPortB.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + portB);
                 // The status text here shows the number's ToString, not a string field.
                 db.SaveStatusString = "PORTB: set RTKSTAT @ " + db.DataConfigPortB.fRTKSTATRate;
                 Thread.Sleep(iPauseTime);
@@ -327,7 +328,7 @@ namespace CommonCode
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fRD1Rate > 0)) || (db.DataConfigPortB.fRD1Rate != db.OriginalConfigPortB.fRD1Rate))
             {
                 // The command sends D1 for the RD1 field, while the status text says RD1.
-                this.OnWriteLine(cmdWithCR + "$JASC,D1," + db.DataConfigPortB.fRD1Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,D1," + db.DataConfigPortB.fRD1Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set RD1 @ " + db.DataConfigPortB.sRD1Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -335,7 +336,7 @@ namespace CommonCode
             // Write RMC Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fRMCRate > 0)) || (db.DataConfigPortB.fRMCRate != db.OriginalConfigPortB.fRMCRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPRMC," + db.DataConfigPortB.fRMCRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPRMC," + db.DataConfigPortB.fRMCRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPRMC @ " + db.DataConfigPortB.sRMCRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -343,7 +344,7 @@ namespace CommonCode
             // Write ROT Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fROTRate > 0)) || (db.DataConfigPortB.fROTRate != db.OriginalConfigPortB.fROTRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPROT," + db.DataConfigPortB.fROTRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPROT," + db.DataConfigPortB.fROTRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPROT @ " + db.DataConfigPortB.sROTRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -351,7 +352,7 @@ namespace CommonCode
             // Write ROX Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fROXRate > 0)) || (db.DataConfigPortB.fROXRate != db.OriginalConfigPortB.fROXRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,ROX," + db.DataConfigPortB.fROXRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,ROX," + db.DataConfigPortB.fROXRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set ROX @ " + db.DataConfigPortB.sROXRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -359,7 +360,7 @@ namespace CommonCode
             // Write RRE Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fRRERate > 0)) || (db.DataConfigPortB.fRRERate != db.OriginalConfigPortB.fRRERate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPRRE," + db.DataConfigPortB.fRRERate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPRRE," + db.DataConfigPortB.fRRERate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPRRE @ " + db.DataConfigPortB.sRRERate;
                 Thread.Sleep(iPauseTime);
             }
@@ -369,7 +370,7 @@ namespace CommonCode
             {
                 // RTCM3 follows the same test, so a rate above zero is re-sent on every save made
                 // through PORTB.
-                this.OnWriteLine(cmdWithCR + "$JASC,RTCM3," + db.DataConfigPortB.fRTCM3Rate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,RTCM3," + db.DataConfigPortB.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set RTCM3 @ " + db.DataConfigPortB.sRTCM3Rate;
                 Thread.Sleep(iPauseTime);
             }
@@ -377,7 +378,7 @@ namespace CommonCode
             // Write VTG Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fVTGRate > 0)) || (db.DataConfigPortB.fVTGRate != db.OriginalConfigPortB.fVTGRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPVTG," + db.DataConfigPortB.fVTGRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPVTG," + db.DataConfigPortB.fVTGRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPVTG @ " + db.DataConfigPortB.sVTGRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -385,7 +386,7 @@ namespace CommonCode
             // Write ZDA Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fZDARate > 0)) || (db.DataConfigPortB.fZDARate != db.OriginalConfigPortB.fZDARate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPZDA," + db.DataConfigPortB.fZDARate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPZDA," + db.DataConfigPortB.fZDARate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPZDA @ " + db.DataConfigPortB.sZDARate;
                 Thread.Sleep(iPauseTime);
             }
@@ -393,7 +394,7 @@ namespace CommonCode
             // Write HDG Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fHDGRate > 0)) || (db.DataConfigPortB.fHDGRate != db.OriginalConfigPortB.fHDGRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPHDG," + db.DataConfigPortB.fHDGRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPHDG," + db.DataConfigPortB.fHDGRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPHDG @ " + db.DataConfigPortB.sHDGRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -401,7 +402,7 @@ namespace CommonCode
             // Write HDM Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fHDMRate > 0)) || (db.DataConfigPortB.fHDMRate != db.OriginalConfigPortB.fHDMRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPHDM," + db.DataConfigPortB.fHDMRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPHDM," + db.DataConfigPortB.fHDMRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPHDM @ " + db.DataConfigPortB.sHDMRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -409,7 +410,7 @@ namespace CommonCode
             // Write HDM Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fHDMRate > 0)) || (db.DataConfigPortB.fHDMRate != db.OriginalConfigPortB.fHDMRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPHDM," + db.DataConfigPortB.fHDMRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPHDM," + db.DataConfigPortB.fHDMRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPHDM @ " + db.DataConfigPortB.sHDMRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -417,7 +418,7 @@ namespace CommonCode
             // Write ALM Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fALMRate > 0)) || (db.DataConfigPortB.fALMRate != db.OriginalConfigPortB.fALMRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPALM," + db.DataConfigPortB.fALMRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPALM," + db.DataConfigPortB.fALMRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPALM @ " + db.DataConfigPortB.sALMRate;
                 Thread.Sleep(iPauseTime);
             }
@@ -425,7 +426,7 @@ namespace CommonCode
             // Write DTM Settings
             if (((db.DataRxConfig.Thisport.ToUpper() == "PORTB") && (db.DataConfigPortB.fDTMRate > 0)) || (db.DataConfigPortB.fDTMRate != db.OriginalConfigPortB.fDTMRate))
             {
-                this.OnWriteLine(cmdWithCR + "$JASC,GPDTM," + db.DataConfigPortB.fDTMRate.ToString() + portB);
+                this.OnWriteLine(cmdWithCR + "$JASC,GPDTM," + db.DataConfigPortB.fDTMRate.ToString(CultureInfo.InvariantCulture) + portB);
                 db.SaveStatusString = "PORTB: set GPDTM @ " + db.DataConfigPortB.sDTMRate;
                 Thread.Sleep(iPauseTime);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace CommonCode
 {
@@ -25,10 +26,10 @@ namespace CommonCode
             //RESTORE BINS RATES  
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin100Rate > 0)
             {
-                // The rate goes into the command through fBin100Rate.ToString(), while the status
+                // The rate goes into the command through fBin100Rate.ToString(CultureInfo.InvariantCulture), while the status
                 // line shows sBin100Rate. The two fields are separate, so the text the user sees
                 // is not taken from the value that was sent.
-                sCmd = "$JBIN,100," + db.OriginalConfigPortC.fBin100Rate.ToString() + sPort;
+                sCmd = "$JBIN,100," + db.OriginalConfigPortC.fBin100Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 // The command is written before the status changes, so the status describes a
                 // command that has already gone out.
                 OnWriteLine(sCmd);
@@ -48,7 +49,7 @@ namespace CommonCode
             {
                 // The number after "$JBIN," selects the binary message and must match the saved
                 // field. Here that is message 1 with fBin1Rate.
-                sCmd = "$JBIN,1," + db.OriginalConfigPortC.fBin1Rate.ToString() + sPort;
+                sCmd = "$JBIN,1," + db.OriginalConfigPortC.fBin1Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin1 @ " + db.OriginalConfigPortC.sBin1Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -57,7 +58,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin2Rate > 0)
             {
-                sCmd = "$JBIN,2," + db.OriginalConfigPortC.fBin2Rate.ToString() + sPort;
+                sCmd = "$JBIN,2," + db.OriginalConfigPortC.fBin2Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin2 @ " + db.OriginalConfigPortC.sBin2Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -66,7 +67,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin62Rate > 0)
             {
-                sCmd = "$JBIN,62," + db.OriginalConfigPortC.fBin62Rate.ToString() + sPort;
+                sCmd = "$JBIN,62," + db.OriginalConfigPortC.fBin62Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin62 @ " + db.OriginalConfigPortC.sBin62Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -75,7 +76,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin65Rate > 0)
             {
-                sCmd = "$JBIN,65," + db.OriginalConfigPortC.fBin65Rate.ToString() + sPort;
+                sCmd = "$JBIN,65," + db.OriginalConfigPortC.fBin65Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin65 @ " + db.OriginalConfigPortC.sBin65Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -84,7 +85,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin66Rate > 0)
             {
-                sCmd = "$JBIN,66," + db.OriginalConfigPortC.fBin66Rate.ToString() + sPort;
+                sCmd = "$JBIN,66," + db.OriginalConfigPortC.fBin66Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin66 @ " + db.OriginalConfigPortC.sBin66Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -93,7 +94,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin69Rate > 0)
             {
-                sCmd = "$JBIN,69," + db.OriginalConfigPortC.fBin69Rate.ToString() + sPort;
+                sCmd = "$JBIN,69," + db.OriginalConfigPortC.fBin69Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin69 @ " + db.OriginalConfigPortC.sBin69Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -102,7 +103,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin76Rate > 0)
             {
-                sCmd = "$JBIN,76," + db.OriginalConfigPortC.fBin76Rate.ToString() + sPort;
+                sCmd = "$JBIN,76," + db.OriginalConfigPortC.fBin76Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin76 @ " + db.OriginalConfigPortC.sBin76Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -111,7 +112,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin80Rate > 0)
             {
-                sCmd = "$JBIN,80," + db.OriginalConfigPortC.fBin80Rate.ToString() + sPort;
+                sCmd = "$JBIN,80," + db.OriginalConfigPortC.fBin80Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin80 @ " + db.OriginalConfigPortC.sBin80Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -120,7 +121,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin89Rate > 0)
             {
-                sCmd = "$JBIN,89," + db.OriginalConfigPortC.fBin89Rate.ToString() + sPort;
+                sCmd = "$JBIN,89," + db.OriginalConfigPortC.fBin89Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin89 @ " + db.OriginalConfigPortC.sBin89Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -129,7 +130,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin93Rate > 0)
             {
-                sCmd = "$JBIN,93," + db.OriginalConfigPortC.fBin93Rate.ToString() + sPort;
+                sCmd = "$JBIN,93," + db.OriginalConfigPortC.fBin93Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin93 @ " + db.OriginalConfigPortC.sBin93Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -138,7 +139,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin94Rate > 0)
             {
-                sCmd = "$JBIN,94," + db.OriginalConfigPortC.fBin94Rate.ToString() + sPort;
+                sCmd = "$JBIN,94," + db.OriginalConfigPortC.fBin94Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin94 @ " + db.OriginalConfigPortC.sBin94Rate;
 
@@ -148,7 +149,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin95Rate > 0)
             {
-                sCmd = "$JBIN,95," + db.OriginalConfigPortC.fBin95Rate.ToString() + sPort;
+                sCmd = "$JBIN,95," + db.OriginalConfigPortC.fBin95Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin95 @ " + db.OriginalConfigPortC.sBin95Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -157,7 +158,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin96Rate > 0)
             {
-                sCmd = "$JBIN,96," + db.OriginalConfigPortC.fBin96Rate.ToString() + sPort;
+                sCmd = "$JBIN,96," + db.OriginalConfigPortC.fBin96Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin96 @ " + db.OriginalConfigPortC.sBin96Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -166,7 +167,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin97Rate > 0)
             {
-                sCmd = "$JBIN,97," + db.OriginalConfigPortC.fBin97Rate.ToString() + sPort;
+                sCmd = "$JBIN,97," + db.OriginalConfigPortC.fBin97Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin97 @ " + db.OriginalConfigPortC.sBin97Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -175,7 +176,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin98Rate > 0)
             {
-                sCmd = "$JBIN,98," + db.OriginalConfigPortC.fBin98Rate.ToString() + sPort;
+                sCmd = "$JBIN,98," + db.OriginalConfigPortC.fBin98Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin98 @ " + db.OriginalConfigPortC.sBin98Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -184,7 +185,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fBin99Rate > 0)
             {
-                sCmd = "$JBIN,99," + db.OriginalConfigPortC.fBin99Rate.ToString() + sPort;
+                sCmd = "$JBIN,99," + db.OriginalConfigPortC.fBin99Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore Bin99 @ " + db.OriginalConfigPortC.sBin99Rate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -196,7 +197,7 @@ namespace CommonCode
             {
                 // Text sentences use "$JASC," followed by the sentence name, the rate and the
                 // port. For example, a CMR rate of 1 becomes "$JASC,CMR,1,PORTC".
-                sCmd = "$JASC,CMR," + db.OriginalConfigPortC.fCMRRate.ToString() + sPort;
+                sCmd = "$JASC,CMR," + db.OriginalConfigPortC.fCMRRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore CMR @ " + db.OriginalConfigPortC.sCMRRate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -205,7 +206,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fDFXRate > 0)
             {
-                sCmd = "$JASC,DFX," + db.OriginalConfigPortC.fDFXRate.ToString() + sPort;
+                sCmd = "$JASC,DFX," + db.OriginalConfigPortC.fDFXRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore DFX @ " + db.OriginalConfigPortC.sDFXRate;
@@ -217,7 +218,7 @@ namespace CommonCode
             {
                 // The command sends the name GPHEV, while the rate fields are named fHEVRate and
                 // sHEVRate.
-                sCmd = "$JASC,GPHEV," + db.OriginalConfigPortC.fHEVRate.ToString() + sPort;
+                sCmd = "$JASC,GPHEV," + db.OriginalConfigPortC.fHEVRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPHEV @ " + db.OriginalConfigPortC.sHEVRate;
@@ -227,7 +228,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fGGARate > 0)
             {
-                sCmd = "$JASC,GPGGA," + db.OriginalConfigPortC.fGGARate.ToString() + sPort;
+                sCmd = "$JASC,GPGGA," + db.OriginalConfigPortC.fGGARate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPGGA @ " + db.OriginalConfigPortC.sGGARate;
@@ -237,7 +238,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fGLGSVRate > 0)
             {
-                sCmd = "$JASC,GLGSV," + db.OriginalConfigPortC.fGLGSVRate.ToString() + sPort;
+                sCmd = "$JASC,GLGSV," + db.OriginalConfigPortC.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GLGSV @ " + db.OriginalConfigPortC.sGLGSVRate;
@@ -247,7 +248,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fGLLRate > 0)
             {
-                sCmd = "$JASC,GPGLL," + db.OriginalConfigPortC.fGLLRate.ToString() + sPort;
+                sCmd = "$JASC,GPGLL," + db.OriginalConfigPortC.fGLLRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore GPGLL @ " + db.OriginalConfigPortC.sGLLRate;
                 System.Threading.Thread.Sleep(iPauseTime);
@@ -256,7 +257,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fGNGNSRate > 0)
             {
-                sCmd = "$JASC,GNGNS," + db.OriginalConfigPortC.fGNGNSRate.ToString() + sPort;
+                sCmd = "$JASC,GNGNS," + db.OriginalConfigPortC.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GNGNS @ " + db.OriginalConfigPortC.sGNGNSRate;
@@ -267,7 +268,7 @@ namespace CommonCode
 
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fGNGSARate > 0)
             {
-                sCmd = "$JASC,GNGSA," + db.OriginalConfigPortC.fGNGSARate.ToString() + sPort;
+                sCmd = "$JASC,GNGSA," + db.OriginalConfigPortC.fGNGSARate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GNGSA @ " + db.OriginalConfigPortC.sGNGSARate;
@@ -279,7 +280,7 @@ namespace CommonCode
             {
                 // GPGNS is read from fGNSRate, which is a separate field from fGNGNSRate used for
                 // GNGNS above.
-                sCmd = "$JASC,GPGNS," + db.OriginalConfigPortC.fGNSRate.ToString() + sPort;
+                sCmd = "$JASC,GPGNS," + db.OriginalConfigPortC.fGNSRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPGNS @ " + db.OriginalConfigPortC.sGNSRate;
@@ -290,7 +291,7 @@ namespace CommonCode
 
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fGRSRate > 0)
             {
-                sCmd = "$JASC,GPGRS," + db.OriginalConfigPortC.fGRSRate.ToString() + sPort;
+                sCmd = "$JASC,GPGRS," + db.OriginalConfigPortC.fGRSRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPGRS @ " + db.OriginalConfigPortC.sGRSRate;
@@ -301,7 +302,7 @@ namespace CommonCode
             // GPGSA is read from fGSARate, which is a separate field from fGNGSARate used above.
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fGSARate > 0)
             {
-                sCmd = "$JASC,GPGSA," + db.OriginalConfigPortC.fGSARate.ToString() + sPort;
+                sCmd = "$JASC,GPGSA," + db.OriginalConfigPortC.fGSARate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPGSA @ " + db.OriginalConfigPortC.sGSARate;
@@ -311,7 +312,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fGSTRate > 0)
             {
-                sCmd = "$JASC,GPGST," + db.OriginalConfigPortC.fGSTRate.ToString() + sPort;
+                sCmd = "$JASC,GPGST," + db.OriginalConfigPortC.fGSTRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPGST @ " + db.OriginalConfigPortC.sGSTRate;
@@ -323,7 +324,7 @@ namespace CommonCode
             // GLGSV above.
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fGSVRate > 0)
             {
-                sCmd = "$JASC,GPGSV," + db.OriginalConfigPortC.fGSVRate.ToString() + sPort;
+                sCmd = "$JASC,GPGSV," + db.OriginalConfigPortC.fGSVRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPGSV @ " + db.OriginalConfigPortC.sGSVRate;
@@ -333,7 +334,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fHDTRate > 0)
             {
-                sCmd = "$JASC,GPHDT," + db.OriginalConfigPortC.fHDTRate.ToString() + sPort;
+                sCmd = "$JASC,GPHDT," + db.OriginalConfigPortC.fHDTRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPHDT @ " + db.OriginalConfigPortC.sHDTRate;
@@ -343,7 +344,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fHPRRate > 0)
             {
-                sCmd = "$JASC,GPHPR," + db.OriginalConfigPortC.fHPRRate.ToString() + sPort;
+                sCmd = "$JASC,GPHPR," + db.OriginalConfigPortC.fHPRRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPHPR @ " + db.OriginalConfigPortC.sHPRRate;
@@ -353,7 +354,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fPASHRRate > 0)
             {
-                sCmd = "$JASC,PASHR," + db.OriginalConfigPortC.fPASHRRate.ToString() + sPort;
+                sCmd = "$JASC,PASHR," + db.OriginalConfigPortC.fPASHRRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore PASHR @ " + db.OriginalConfigPortC.sPASHRRate;
@@ -363,7 +364,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fPTSS1Rate > 0)
             {
-                sCmd = "$JASC,PTSS1," + db.OriginalConfigPortC.fPTSS1Rate.ToString() + sPort;
+                sCmd = "$JASC,PTSS1," + db.OriginalConfigPortC.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore PTSS1 @ " + db.OriginalConfigPortC.sPTSS1Rate;
@@ -376,7 +377,7 @@ namespace CommonCode
                 // This command has one more field than the others. "PSAT,RTKSTAT" goes where a
                 // single sentence name normally sits, so the rate and the port move one field to
                 // the right.
-                sCmd = "$JASC,PSAT,RTKSTAT," + db.OriginalConfigPortC.fRTKSTATRate.ToString() + sPort;
+                sCmd = "$JASC,PSAT,RTKSTAT," + db.OriginalConfigPortC.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore RTKSTAT @ " + db.OriginalConfigPortC.sRTKSTATRate;
@@ -387,7 +388,7 @@ namespace CommonCode
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fRD1Rate > 0)
             {
                 // The command sends the name D1, while the fields and the status text use RD1.
-                sCmd = "$JASC,D1," + db.OriginalConfigPortC.fRD1Rate.ToString() + sPort;
+                sCmd = "$JASC,D1," + db.OriginalConfigPortC.fRD1Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore RD1 @ " + db.OriginalConfigPortC.sRD1Rate;
@@ -399,7 +400,7 @@ namespace CommonCode
                 // From here on, each sentence name in the command comes from the text of this
                 // method, not from the field name. Renaming a field does not change what is sent
                 // to the receiver.
-                sCmd = "$JASC,GPRMC," + db.OriginalConfigPortC.fRMCRate.ToString() + sPort;
+                sCmd = "$JASC,GPRMC," + db.OriginalConfigPortC.fRMCRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPRMC @ " + db.OriginalConfigPortC.sRMCRate;
@@ -409,7 +410,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fROTRate > 0)
             {
-                sCmd = "$JASC,GPROT," + db.OriginalConfigPortC.fROTRate.ToString() + sPort;
+                sCmd = "$JASC,GPROT," + db.OriginalConfigPortC.fROTRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPROT @ " + db.OriginalConfigPortC.sROTRate;
@@ -419,7 +420,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fROXRate > 0)
             {
-                sCmd = "$JASC,ROX," + db.OriginalConfigPortC.fROXRate.ToString() + sPort;
+                sCmd = "$JASC,ROX," + db.OriginalConfigPortC.fROXRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore ROX @ " + db.OriginalConfigPortC.sROXRate;
@@ -429,7 +430,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fRRERate > 0)
             {
-                sCmd = "$JASC,GPRRE," + db.OriginalConfigPortC.fRRERate.ToString() + sPort;
+                sCmd = "$JASC,GPRRE," + db.OriginalConfigPortC.fRRERate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPRRE @ " + db.OriginalConfigPortC.sRRERate;
@@ -441,7 +442,7 @@ namespace CommonCode
             // group and not with the binary messages.
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fRTCM3Rate > 0)
             {
-                sCmd = "$JASC,RTCM3," + db.OriginalConfigPortC.fRTCM3Rate.ToString() + sPort;
+                sCmd = "$JASC,RTCM3," + db.OriginalConfigPortC.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore RTCM3 @ " + db.OriginalConfigPortC.sRTCM3Rate;
@@ -452,7 +453,7 @@ namespace CommonCode
 
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fVTGRate > 0)
             {
-                sCmd = "$JASC,GPVTG," + db.OriginalConfigPortC.fVTGRate.ToString() + sPort;
+                sCmd = "$JASC,GPVTG," + db.OriginalConfigPortC.fVTGRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPVTG @ " + db.OriginalConfigPortC.sVTGRate;
@@ -462,7 +463,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fZDARate > 0)
             {
-                sCmd = "$JASC,GPZDA," + db.OriginalConfigPortC.fZDARate.ToString() + sPort;
+                sCmd = "$JASC,GPZDA," + db.OriginalConfigPortC.fZDARate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPZDA @ " + db.OriginalConfigPortC.sZDARate;
@@ -472,7 +473,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fHDGRate > 0)
             {
-                sCmd = "$JASC,GPHDG," + db.OriginalConfigPortC.fHDGRate.ToString() + sPort;
+                sCmd = "$JASC,GPHDG," + db.OriginalConfigPortC.fHDGRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPHDG @ " + db.OriginalConfigPortC.sHDGRate;
@@ -481,7 +482,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fHDMRate > 0)
             {
-                sCmd = "$JASC,GPHDM," + db.OriginalConfigPortC.fHDMRate.ToString() + sPort;
+                sCmd = "$JASC,GPHDM," + db.OriginalConfigPortC.fHDMRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPHDM @ " + db.OriginalConfigPortC.sHDMRate;
@@ -491,7 +492,7 @@ namespace CommonCode
             }
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fALMRate > 0)
             {
-                sCmd = "$JASC,GPALM," + db.OriginalConfigPortC.fALMRate.ToString() + sPort;
+                sCmd = "$JASC,GPALM," + db.OriginalConfigPortC.fALMRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
 
                 db.SaveStatusString = "PORTC: restore GPALM @ " + db.OriginalConfigPortC.sALMRate;
@@ -503,7 +504,7 @@ namespace CommonCode
             // wait and no check of how the receiver answered.
             if (db.DataRxConfig.Thisport.ToUpper() == "PORTC" && db.OriginalConfigPortC.fDTMRate > 0)
             {
-                sCmd = "$JASC,GPDTM," + db.OriginalConfigPortC.fDTMRate.ToString() + sPort;
+                sCmd = "$JASC,GPDTM," + db.OriginalConfigPortC.fDTMRate.ToString(CultureInfo.InvariantCulture) + sPort;
                 OnWriteLine(sCmd);
                 db.SaveStatusString = "PORTC: restore GPDTM @ " + db.OriginalConfigPortC.sDTMRate;
                 System.Threading.Thread.Sleep(iPauseTime);
