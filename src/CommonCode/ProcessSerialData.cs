@@ -2115,9 +2115,8 @@ namespace CommonCode
                     }
                     else if (tpacket.StartsWith("$>JTILT,CONFIG,"))
                     {
-                        // These two values are parsed with the current culture, not cr.defaultNFI.
-                        db.DataS320Config.fS320TiltX = float.Parse(str[2]);
-                        db.DataS320Config.fS320TiltY = float.Parse(str[3]);
+                        db.DataS320Config.fS320TiltX = float.Parse(str[2], cr.defaultNFI);
+                        db.DataS320Config.fS320TiltY = float.Parse(str[3], cr.defaultNFI);
                         db.bValidS320JTiltConfig = true;
                     }
                     else if (tpacket.StartsWith("$>JTILT,CALIBRATE,"))
@@ -2568,7 +2567,7 @@ namespace CommonCode
                     if (message.StartsWith("$GPROT") || message.StartsWith("$HEROT"))
                     {
                         if (str[1].Length > 0)
-                            db.DataVectorConfig.fROT = float.Parse(str[1]);
+                            db.DataVectorConfig.fROT = float.Parse(str[1], cr.defaultNFI);
                     }
                     else if (message.StartsWith("$GNGNS"))
                     {
@@ -2585,7 +2584,7 @@ namespace CommonCode
                     if (message.StartsWith("$GPHEV"))
                     {
                         if (str[1].Length > 0)
-                            db.DataVectorConfig.dHeave = Convert.ToDouble(str[1]);
+                            db.DataVectorConfig.dHeave = Convert.ToDouble(str[1], cr.defaultNFI);
                     }
                 }
                 else if (message.StartsWith("$RD1"))
@@ -2688,13 +2687,13 @@ namespace CommonCode
                     try
                     {
                         if (str[4].Length > 0)
-                            db.DataVectorConfig.dPitch = Convert.ToDouble(str[4]);
+                            db.DataVectorConfig.dPitch = Convert.ToDouble(str[4], cr.defaultNFI);
                     }
                     catch (Exception) { }
                     try
                     {
                         if (str[5].Length > 0)
-                            db.DataVectorConfig.dRoll = Convert.ToDouble(str[5]);
+                            db.DataVectorConfig.dRoll = Convert.ToDouble(str[5], cr.defaultNFI);
                     }
                     catch { }
                     // Field 3 is checked again outside the try block above. An index error here
