@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -49,6 +50,21 @@ namespace PM3.Tests
                 link.WaitFor("  * PORTB GPGSA: 0.0 -> 5.0", "  * PORTB baud: 19200 -> 38400", "  * saved");
                 Assert.Equal("$GPGSA 5 Hz/5 Hz", Pumped(() => Ui.Row(view, "$GPGSA"), "$GPGSA 5 Hz/5 Hz"));
                 Assert.Equal("Baud Rate 38400/38400", Ui.Row(view, "Baud Rate"));
+
+                // Under a culture with a decimal comma a fractional rate still goes out as "0.5".
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+                    Edit(view, "$GPGLL", "2 sec");
+                    link.Connection.Configurator.WriteOutReceiverConfig();
+                    link.WaitFor("  * PORTB GPGLL: 0.0 -> 0.5");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                    CultureInfo.DefaultThreadCurrentCulture = null;
+                }
             }
         }
 
