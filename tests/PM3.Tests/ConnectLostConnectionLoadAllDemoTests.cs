@@ -94,6 +94,27 @@ namespace PM3.Tests
 
             Assert.Equal(4242, db.SerialNumber);
             Assert.Equal(1.7f, db.PDOP);
+
+            // A line that ends in a doubled CR still ends there, so the next line is parsed.
+            rx.Receive("$>JI,4343,1,3,01022024,x,x,1.0Aa01,1.0Ab\r\r\n$GPGSA,A,3,06,02,26,11,15,01,27,07,21,22,20,,2.7,0.6,0.8*3B\r\n");
+            Assert.Equal(4343, db.SerialNumber);
+            Assert.Equal(2.7f, db.PDOP);
+        }
+
+        /// <summary>
+        /// Bytes that do not fit behind the stored ones push out just as many of the oldest.
+        /// </summary>
+        [Fact]
+        public void FullBufferDropsTheOldestBytesForNewOnes()
+        {
+            var buffer = new ByteBuffer();
+            byte[] old = Enumerable.Range(0, buffer.BufferSize).Select(i => (byte)(i % 251)).ToArray();
+            buffer.Add(old, old.Length);
+            buffer.Add(new byte[] { 7, 8, 9 }, 3);
+
+            byte[] kept = buffer.SubBytes(0);
+            Assert.Equal(buffer.BufferSize, kept.Length);
+            Assert.Equal(old.Skip(3).Concat(new byte[] { 7, 8, 9 }), kept);
         }
 
         /// <summary>
