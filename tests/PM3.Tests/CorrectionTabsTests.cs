@@ -165,6 +165,17 @@ namespace PM3.Tests
             }
 
             Assert.Equal(new[] { "$JRTK,1,51.08333333,-114.01666667,1050", "$JRTK,1", "$JRTK,1,OTHER" }, rx.Lines);
+
+            // Less than a degree west: "-0" keeps its sign.
+            rx.Lines.Clear();
+            using (var view = new BaseControlView(rx.Connection))
+            {
+                Ui.Find<TextBox>(view, "textBoxLatitude").Text = "51 05 00";
+                Ui.Find<TextBox>(view, "textBoxLongitude").Text = "-0 30 00";
+                Ui.Find<TextBox>(view, "textBoxHeight").Text = "1050";
+                Ui.Click(view, "buttonSetNewReference");
+            }
+            Assert.Equal("$JRTK,1,51.08333333,-.5,1050", rx.Lines[0]);
         }
 
         /// <summary>

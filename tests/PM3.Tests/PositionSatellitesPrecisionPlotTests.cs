@@ -214,6 +214,15 @@ namespace PM3.Tests
                 Assert.InRange(Text(view, "textBoxPlotNorthingError"), 9, 11);
                 Assert.InRange(Text(view, "textBoxPlotEastingError"), -21, -19);
                 Assert.InRange(Text(view, "textBoxPlotAltitudeError"), 4, 6);
+
+                // Less than a degree south and west, typed and shown in degrees, minutes, seconds.
+                Ui.Find<ComboBox>(view, "comboBoxPlotReferenceDMSLatitude").SelectedIndex = 0;
+                Ui.Find<TextBox>(view, "textBoxPlotReferenceLatitude").Text = "-0 30 00";
+                Ui.Find<TextBox>(view, "textBoxPlotReferenceLongitude").Text = "-0 15 00";
+                Ui.Click(view, "buttonUseThisPoint");
+                Assert.Equal(new[] { -0.5, -0.25 }, new[] { db.dReferenceLatitude, db.dReferenceLongitude });
+                Ui.Find<ComboBox>(view, "comboBoxPlotReferenceDMSLatitude").SelectedIndex = 1;
+                Assert.Equal(new[] { "-0 30", "-0 15" }, new[] { "textBoxPlotReferenceLatitude", "textBoxPlotReferenceLongitude" }.Select(t => Ui.Find<TextBox>(view, t).Text));
             }
         }
 

@@ -200,6 +200,7 @@ namespace PM3.Tests
                     Ui.Click(view, "buttonApply");
                     Assert.Equal("1 Hz", Ui.Grid(view).Single(r => r[0] == "$GPGST")[1]);
                     Assert.True(Ui.Find<CheckBox>(view, "checkBoxTimestamps").Checked);
+                    db.LogMessagesConfig.sPASHRRate = db.LogMessagesConfig.sPTSS1Rate = "1 Hz";
                     Ui.Pick(view, "comboBoxAutomaticFiles", "Auto 5 min Files");
                     Ui.Find<TextBox>(view, "textBoxLogFilename").Text = Path.Combine(dir, "log.bin");
 
@@ -225,6 +226,8 @@ namespace PM3.Tests
             Assert.Contains("</DateTime>,$>JI,", log);
             Assert.Contains("</DateTime>,$GPGST,", log);
             Assert.Contains("</DateTime>,$BIN", log);
+            Assert.Contains("</DateTime>,$PASHR,", log);
+            Assert.Contains("</DateTime>,:", log);
             Assert.DoesNotContain("$GPGGA,", log);
             Assert.True(File.Exists(Path.Combine(dir, "log2.bin")));
             Directory.Delete(dir, true);
