@@ -40,6 +40,7 @@ namespace PM3.Tests
             original.NTRIPMountPoint = "RTCM3";
             original.NTRIPUsername = "user";
             original.NTRIPPassword = "pass";
+            original.LINKPhoneNumber = "+15550001";
             db.DataS320Config.Copy(original);
             db.DataS320Config.S320Buzzer = "OFF";
 
@@ -58,6 +59,15 @@ namespace PM3.Tests
                 Assert.Contains("$JRELAY,PORTC,$GSMCFG,NTRIP,127.0.0.1,2101,RTCM3,user,pass", rx.Lines);
                 Assert.Contains("$JRELAY,PORTC,$JBUZZER,OFF", rx.Lines);
                 Assert.Equal("Update", Ui.Find<Button>(view, "buttonSetup").Text);
+
+                // LINK and IDLE have no line of their own in Setup: the mode change goes out with
+                // the changed settings.
+                Ui.Find<ComboBox>(view, "comboBoxSetup").SelectedIndex = 3;   // GSM - Link
+                Ui.Click(view, "buttonSetup");
+                Assert.Contains("$JRELAY,PORTC,$GSMCFG,LINK,+15550001", rx.Lines);
+                Ui.Find<ComboBox>(view, "comboBoxSetup").SelectedIndex = 2;   // GSM - Idle
+                Ui.Click(view, "buttonSetup");
+                Assert.Contains("$JRELAY,PORTC,$GSMCFG,IDLE", rx.Lines);
             }
         }
     }
