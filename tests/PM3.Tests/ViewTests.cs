@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using CommonCode;
 using Xunit;
@@ -16,9 +17,12 @@ namespace PM3.Tests
                 Ui.Pick(view, "comboBoxManualFreq", "1539.9125");
                 Ui.Pick(view, "comboBoxManualDatarate", "600");
                 Ui.Click(view, "buttonManualTune");
+                // A mistyped frequency sends nothing.
+                Ui.Find<ComboBox>(view, "comboBoxManualFreq").Text = "1539.9l25";
+                Ui.Click(view, "buttonManualTune");
             }
 
-            Assert.Contains("$JFREQ,1539912.5,600", rx.Lines);
+            Assert.Equal(new[] { "$JFREQ,1539912.5,600" }, rx.Lines.Where(l => l.StartsWith("$JFREQ")));
         }
 
         /// <summary>
