@@ -37,6 +37,7 @@ namespace PM3.Tests
                 SerialConnection connection = null;
                 string found = null;
                 string[] tabs = null;
+                bool closedButtonsShown = true;
 
                 string result = Drive(main, 40,
                     () =>
@@ -47,6 +48,18 @@ namespace PM3.Tests
                         Ui.Find<ComboBox>(connect, "comboBoxConnectionType").SelectedIndex = 1;
                         Ui.Find<TextBox>(connect, "textBoxIP").Text = "127.0.0.1";
                         Ui.Find<TextBox>(connect, "textBoxPort").Text = rx.Port.ToString();
+                        Ui.Click(connect, "buttonSearch");
+                        return true;
+                    },
+                    () =>
+                    {
+                        // Search again closes the link and takes the launch buttons away; a third
+                        // Search connects anew.
+                        ConnectionControlView connect = Shown<ConnectionControlView>();
+                        if (connect == null || !Ui.Find<Button>(connect, "buttonQuickConfig").Visible)
+                            return false;
+                        Ui.Click(connect, "buttonSearch");
+                        closedButtonsShown = Ui.Find<Button>(connect, "buttonQuickConfig").Visible;
                         Ui.Click(connect, "buttonSearch");
                         return true;
                     },
@@ -72,6 +85,7 @@ namespace PM3.Tests
                     connection.Stream.Close();
 
                 Assert.Equal("done", result);
+                Assert.False(closedButtonsShown, "Search left the launch buttons on a closed link");
                 Assert.Equal("R3 1.0.0 DF3 PORTB 4242 38400 BEACON BEACON", found);
                 Assert.Equal(new[] { "BT [OTHER]", "SERIAL [THIS]", "PortU", "RX Config", "Terminal", "Link", "Log - Messages", "NTRIP", "About" }, tabs);
                 Assert.Empty(closer.Captions);
