@@ -19,8 +19,8 @@ namespace PM3
         /// </summary>
         private Timer timer1 = new Timer();
         /// <summary>
-        /// Separate from timer1.Enabled. Disposal clears only this flag, so the timer keeps firing
-        /// but each later tick does nothing.
+        /// Separate from timer1.Enabled. Disposal clears this flag and releases the timer, so a
+        /// pending tick does nothing.
         /// </summary>
         private Boolean TimerEnabled;
 
@@ -65,6 +65,7 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         #endregion

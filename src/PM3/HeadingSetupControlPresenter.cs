@@ -15,7 +15,7 @@ namespace PM3
         GPSDatabase db = GPSDatabase.Instance;
 
         /// <summary>
-        /// Cleared on dispose so later ticks skip the refresh; the timer is not stopped.
+        /// Cleared on dispose, with the timer released, so a pending tick skips the refresh.
         /// </summary>
         bool TimerEnabled;
 
@@ -46,6 +46,7 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         void timer1_Tick(object sender, EventArgs e)

@@ -83,9 +83,9 @@ namespace PM3
 
         private void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Only the flag is cleared; the timer keeps running and each tick returns without
-            // action.
+            // The flag is cleared and the timer released with the view.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

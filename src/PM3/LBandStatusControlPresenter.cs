@@ -46,8 +46,9 @@ namespace PM3
 
     private void view_ControlDisposed(object sender, EventArgs e)
     {
-      // Only the flag is cleared; later ticks still fire but change nothing.
+      // The flag is cleared and the timer released with the view.
       TimerEnabled = false;
+      timer1.Dispose();
     }
 
     private void timer1_Tick(object sender, EventArgs e)

@@ -37,9 +37,9 @@ namespace PM3
 
 		private void view_ControlDisposed(object sender, System.EventArgs e)
 		{
-            // The timer is not stopped; this flag makes later ticks do nothing once the control is
-            // gone.
+            // The timer is released with the control; this flag makes a pending tick do nothing.
             TimerEnabled = false;
+            timer1.Dispose();
 		}
 
         void timer1_Tick(object sender, EventArgs e)

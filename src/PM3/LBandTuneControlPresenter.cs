@@ -44,9 +44,9 @@ namespace PM3
 
         private void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Only clears the flag. The timer keeps firing, but each tick does nothing from here
-            // on.
+            // Clears the flag and releases the timer with the view.
             this.TimerEnabled = false;
+            timer1.Dispose();
         }
 
 

@@ -46,9 +46,9 @@ namespace PM3
 
         private void view_ControlDisposed(object sender, EventArgs e)
         {
-            // The timer itself keeps running; this flag stops the tick from touching the disposed
-            // view.
+            // The timer is released with the view; this flag stops a pending tick from touching it.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

@@ -1240,6 +1240,7 @@ namespace PM3
 
 			db.LoggingData = false;
 			TimerEnabled = false;
+			timer1.Dispose();
 
 			view.SerialConnection.Processor.NewASCIIData		-= new NMEADataEventArgs(processor_NewASCIIData);
 			view.SerialConnection.Processor.NewBinaryData		-= new BinaryDataEventArgs(processor_NewBinaryData);

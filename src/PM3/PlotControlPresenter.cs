@@ -97,8 +97,9 @@ namespace PM3
 
     private void view_ControlDisposed(object sender, EventArgs e)
     {
-      // The timer is not stopped or disposed; this flag only makes later ticks do nothing.
+      // The timer is released with the view; this flag makes a pending tick do nothing.
       this.TimerEnabled = false;
+      timer1.Dispose();
     }
 
 

@@ -32,9 +32,9 @@ namespace PM3
         #region View event handling
         void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Only the flag is cleared; the timer keeps ticking but every tick does nothing from
-            // then on.
+            // The flag is cleared and the timer released with the view.
             TimerEnabled = false;
+            timer1.Dispose();
         }
         void view_ControlLoaded(object sender, EventArgs e)
         {

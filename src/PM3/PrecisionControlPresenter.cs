@@ -44,8 +44,8 @@ namespace PM3
         private CommonResources cr = new CommonResources();
         private Timer timer1 = new Timer();
         /// <summary>
-        /// Checked on each tick; the timer itself keeps running after disposal and only this flag
-        /// stops the updates.
+        /// Checked on each tick; on disposal the timer is released and this flag stops a pending
+        /// update.
         /// </summary>
         private bool TimerEnabled;
         public PrecisionControlPresenter(IPrecisionControlView View)
@@ -90,6 +90,7 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;  // stop the updates
+            timer1.Dispose();
         }
         void view_comboBoxPrecisionProbabilitySelectedIndexChanged(object sender, EventArgs e)
         {

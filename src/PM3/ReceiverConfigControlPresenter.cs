@@ -215,6 +215,7 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
         private void AddColumnsToPropertyControl()
         {

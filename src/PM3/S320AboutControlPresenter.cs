@@ -61,11 +61,12 @@ namespace PM3
         }
 
         /// <summary>
-        /// Disposal only clears the flag; the timer keeps ticking and each tick then does nothing.
+        /// Disposal clears the flag and releases the timer.
         /// </summary>
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
 		private void AddColumnsToPropertyControl()

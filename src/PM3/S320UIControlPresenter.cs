@@ -92,9 +92,9 @@ namespace PM3
 
         void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Only the flag is cleared on disposal. Ticks after this return without touching the
-            // view.
+            // The flag is cleared and the timer released on disposal.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         /// <summary>

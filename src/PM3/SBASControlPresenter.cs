@@ -101,9 +101,9 @@ namespace PM3 {
 
     void view_ControlDisposed(object sender, EventArgs e)
     {
-      // The timer keeps running. The flag only stops ticks from touching the view after it is
-      // disposed.
+      // The timer is released with the view; the flag stops a pending tick from touching it.
       TimerEnabled = false;           //disable updates
+      timer1.Dispose();
     }
 
 

@@ -91,8 +91,9 @@ namespace PM3
 
 		private void view_ControlDisposed(object sender, EventArgs e)
 		{
-			// Only stops the tick body; the timer itself keeps firing after disposal.
+			// Stops the tick body and releases the timer.
 			this.TimerEnabled = false;
+			timer1.Dispose();
 		}
 
 		private void view_SatelliteDataChanged(object sender, EventArgs e)

@@ -23,7 +23,7 @@ namespace PM3
         Timer timer1 = new Timer();
         /// <summary>
         /// This flag gates the tick handler so that refreshes stop once the view reports it has
-        /// been disposed. The timer itself is left running.
+        /// been disposed; the timer is released then.
         /// </summary>
         bool TimerEnabled;
         
@@ -120,12 +120,13 @@ namespace PM3
         }
 
         /// <summary>
-        /// Clearing the flag only stops the tick handler from touching the view. The timer and its
-        /// handler are not detached here.
+        /// Clearing the flag stops the tick handler from touching the view, and the timer is
+        /// released.
         /// </summary>
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
         #endregion
 

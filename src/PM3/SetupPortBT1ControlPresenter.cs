@@ -57,9 +57,9 @@ namespace PM3
         //
         void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Only the flag is cleared here. The timer object is not stopped, so any later tick
-            // reaches timer1_Tick and does nothing because TimerEnabled is false.
+            // The flag is cleared and the timer released, so no later tick reaches timer1_Tick.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         //

@@ -41,12 +41,12 @@ namespace PM3
         }
 
     /// <summary>
-    /// Only the flag is cleared here. The timer object is left as it is, and timer1_Tick relies on
-    /// the flag to skip work.
+    /// The flag is cleared and the timer released; timer1_Tick relies on the flag to skip work.
     /// </summary>
     void view_ControlDisposed(object sender, EventArgs e)
         {
         TimerEnabled = false;
+        timer1.Dispose();
         }
 
     void timer1_Tick(object sender, EventArgs e)

@@ -46,12 +46,13 @@ namespace PM3
         {
             // Only the flag is cleared here, and timer1_Tick checks it before it touches the view.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         void timer1_Tick(object sender, EventArgs e)
         {
-            // The timer itself keeps running after disposal, but this flag makes a late tick do
-            // nothing, so rows of a disposed view are never redrawn.
+            // The timer is released on disposal, and this flag makes a late tick do nothing, so
+            // rows of a disposed view are never redrawn.
             if (TimerEnabled)
             {
                 view.propertiesControlView1_UpdateRows();

@@ -59,9 +59,10 @@ namespace PM3
 
         private void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Clearing the flag stops further row updates against a disposed view. The timer
-            // object itself is left running.
+            // Clearing the flag stops further row updates against a disposed view, and the timer
+            // is released.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         /// <summary>

@@ -342,8 +342,9 @@ namespace PM3
         {
             db.JshowMessagesUpdateEnabledChanged -= new EventHandler(db_JshowMessagesUpdateEnabledChanged);
             db.VerboseTerminalEnabledChanged -= new EventHandler(db_VerboseTerminalEnabledChanged);
-            // Leaves the timer running; each later tick sees the flag and does nothing.
+            // Releases the timer; a pending tick sees the flag and does nothing.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         /// <summary>
