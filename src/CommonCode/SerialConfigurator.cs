@@ -1,349 +1,767 @@
 using System;
-using System.Globalization;
-using System.Windows.Forms;
+using System.Threading;
 
-namespace CommonCode {
-    public partial class SerialConfigurator : ISerialConfigurator {
+namespace CommonCode
+{
+    /// <summary>
+    /// Sends commands to the receiver through the NewSerialDataToWrite event. Every query checks a
+    /// stop flag, so a caller can end it part-way.
+    /// </summary>
+    public partial class SerialConfigurator : ISerialConfigurator
+    {
+        /// <summary>
+        /// When true, QueryReceiverSettings only raises CANportQueryRequest and writes no serial
+        /// queries.
+        /// </summary>
+        private bool bCANconfigurator = false;
+        private readonly GPSDatabase db = GPSDatabase.Instance;
+        /// <summary>
+        /// Pause in milliseconds after each command, so the receiver gets through one line before
+        /// the next arrives. Polling loops also use it as their wait step.
+        /// </summary>
+        public int iPauseTime = 75;
+        public event NewSerialDataToWriteEventArgs NewSerialDataToWrite;
+        public event BaudRateChangeRequestEventArgs BaudRateChangeRequest;
+        public event CANportQueryConfigEventArgs CANportQueryRequest;
+        public SerialConfigurator(bool bCANconfig)
+        {
+            bCANconfigurator = bCANconfig;
+        }
+
+        private void OnWriteLine(string str)
+        {
+            NewSerialDataToWrite?.Invoke(this, str);
+        }
 
         /// <summary>
-        /// Outputs ASCII/BINARY commands to setup the receiver
+        /// Sets the required messages on the receiver
         /// </summary>
-        private void WriteOutChangedPortASettings()
+        public void SetupRequiredMessages(bool bStopQueryFlag)
         {
-            // Left empty, so each command starts directly with its "$J" keyword.
-            string commandLead = "";
-            // Appended to every command, so this method only ever targets the first port.
-            string commandPort = ",PORTA";
+            // The flag is passed by value here, so a stop set after the call cannot be seen. Only
+            // its value at entry counts.
+            SetupRequiredMessages(ref bStopQueryFlag);
+        }
 
-            // A message is sent under either of two conditions. The first is that this program is
-            // talking to the receiver through PORTA and the rate is above zero, so every active
-            // message is re-sent even when unchanged. The second is that the rate differs from the
-            // value originally read, so a rate changed to zero is still sent and can switch an
-            // output off. A rate left at zero and unchanged sends nothing. ToUpper makes the
-            // port-name match ignore case. The same test shape repeats in every block below, so a
-            // change to the rule has to be made in each of them.
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin100Rate > 0) || db.DataConfigPortA.fBin100Rate != db.OriginalConfigPortA.fBin100Rate) {
-                // The ",PORTA" suffix names the target port on every command, so the setting lands
-                // on PORTA whichever port carries the link. commandLead is empty here and adds
-                // nothing in front. The rate goes through float ToString in the invariant
-                // culture, so 0.5 is written as "0.5" also where the comma is the decimal
-                // separator.
-                OnWriteLine(commandLead + $"$JBIN,100," + db.DataConfigPortA.fBin100Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                // The status text shows the string form of the rate (the s field), while the
-                // command carries the numeric form (the f field). The two are kept as separate
-                // members.
-                db.SaveStatusString = "PORTA: set Bin100 @ " + db.DataConfigPortA.sBin100Rate;
-                // The pause after each command keeps commands from arriving back to back. It
-                // blocks the calling thread, and the cost adds up over the whole method. With 47
-                // message blocks all firing and iPauseTime at 100 ms, the messages alone take 4.7
-                // s, and the baud step adds one more pause. If this runs on the Windows Forms UI
-                // thread, the form stops responding for that whole time.
-                System.Threading.Thread.Sleep(iPauseTime);
+        /// <summary>
+        /// Each command is sent only while the stop flag is clear. The flag is read again before
+        /// every step, so a stop set during a pause skips all later steps.
+        /// </summary>
+        public void SetupRequiredMessages(ref bool bStopQueryFlag)
+        {
+            if (!bStopQueryFlag)
+            {
+                OnWriteLine("$JBIN,1,1");
+                Thread.Sleep(iPauseTime);
+            }
+            if (!bStopQueryFlag)
+            {
+                OnWriteLine("$JBIN,99,1");
+                Thread.Sleep(iPauseTime);
+            }
+            if (!bStopQueryFlag)
+            {
+                OnWriteLine("$JASC,GPGST,1");
+                Thread.Sleep(iPauseTime);
+            }
+            if (!bStopQueryFlag)
+            {
+                OnWriteLine("$JASC,GPGSA,1");
+                Thread.Sleep(iPauseTime);
+            }
+            if (!bStopQueryFlag)
+            {
+                OnWriteLine("$JASC,D1,1");
+                Thread.Sleep(iPauseTime);
+            }
+            if (!bStopQueryFlag)
+            {
+                OnWriteLine("$JASC,GPZDA,1");
+                Thread.Sleep(iPauseTime);
+            }
+            if (!bStopQueryFlag)
+            {
+                // GPGNS is requested at 0.5, unlike the others here, which use 1.
+                OnWriteLine("$JASC,GPGNS,0.5");
+                Thread.Sleep(iPauseTime);
+            }
+            if (!bStopQueryFlag)
+            {
+                OnWriteLine("$JASC,PSAT,RTKSTAT,1");
+                Thread.Sleep(iPauseTime);
             }
 
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin1Rate > 0) || db.DataConfigPortA.fBin1Rate != db.OriginalConfigPortA.fBin1Rate) {
-                OnWriteLine(commandLead + $"$JBIN,1," + db.DataConfigPortA.fBin1Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin1 @ " + db.DataConfigPortA.sBin1Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
+            //Added Sigma and attitude messages
+
+            if (!bStopQueryFlag && db.DataRxConfig.Decimals != "" && int.Parse(db.DataRxConfig.Decimals) < 7)
+            {
+                OnWriteLine("$JNP,7");
+                Thread.Sleep(iPauseTime);
             }
 
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin2Rate > 0) || db.DataConfigPortA.fBin2Rate != db.OriginalConfigPortA.fBin2Rate) {
-                OnWriteLine(commandLead + $"$JBIN,2," + db.DataConfigPortA.fBin2Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin2 @ " + db.DataConfigPortA.sBin2Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
+            if ((db.Eclipse || db.Eclipse2) && !bStopQueryFlag)
+            {
+                OnWriteLine("$JBIN,89,1");
+                Thread.Sleep(iPauseTime);
+            }
+            if (db.AuthorizedL2 && !bStopQueryFlag)
+            {
+                OnWriteLine("$JBIN,100,1");
+                Thread.Sleep(iPauseTime);
+            }
+            if (db.AuthorizedGLONASS && !bStopQueryFlag)
+            {
+                OnWriteLine("$JBIN,69,1");
+                Thread.Sleep(iPauseTime);
+            }
+            // Sent after the earlier "$JBIN,1,1", so for a vector receiver the last "$JBIN,1" rate
+            // written is 10.
+            if (db.IsVector && !bStopQueryFlag)
+            {
+                OnWriteLine("$JBIN,1,10");
+                Thread.Sleep(iPauseTime);
+                OnWriteLine("$JASC,GPHPR,10");
+                Thread.Sleep(iPauseTime);
+                OnWriteLine("$JASC,GPROT,10");
+                Thread.Sleep(iPauseTime);
+                OnWriteLine("$JASC,GPHEV,10");
+                Thread.Sleep(iPauseTime);
+            }
+            if (db.Beacon && !bStopQueryFlag)
+            {
+                OnWriteLine("$PCSI,1,1");
+                Thread.Sleep(iPauseTime);
             }
 
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin62Rate > 0) || db.DataConfigPortA.fBin62Rate != db.OriginalConfigPortA.fBin62Rate) {
-                OnWriteLine(commandLead + $"$JBIN,62," + db.DataConfigPortA.fBin62Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin62 @ " + db.DataConfigPortA.sBin62Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
+            // A fixed one-second wait after the whole sequence. It runs even when the stop flag
+            // cut the sequence short.
+            Thread.Sleep(1000);
+        }
+
+        #region Serial Configurator Methods
+
+        // bStopQueryFlag stops the query if the user moves elsewhere while settings are being queried
+        private void portQueryCommands(ref bool bStopQueryFlag, bool WriteOutAllCmds)
+        {
+            // With WriteOutAllCmds, each query is sent once and nothing waits for a reply.
+            // Otherwise the loop below polls for the answer.
+            if (WriteOutAllCmds)
+            {
+                OnWriteLine("$JSHOW,THISPORT");
+                Thread.Sleep(iPauseTime);
+            }
+            else
+            {
+                // Runs at most 10 passes of iPauseTime, about 750 ms at the default 75. The query
+                // is resent on passes 0 and 5, and the loop ends early once the reply is valid.
+                for (int j = 0; (!db.bValidThisport) && (j < 10) && (!bStopQueryFlag); j++)
+                {
+                    if (j % 5 == 0)
+                        OnWriteLine("$JSHOW,THISPORT");
+                    Thread.Sleep(iPauseTime);
+                }
+            }
+            if (WriteOutAllCmds)
+            {
+                OnWriteLine("$JSHOW");
+                Thread.Sleep(iPauseTime);
+            }
+            else
+            {
+                for (int j = 0; (!db.bValidJSHOW) && (j < 10) && (!bStopQueryFlag); j++)
+                {
+                    if (j % 5 == 0)
+                        OnWriteLine("$JSHOW");
+                    Thread.Sleep(iPauseTime);
+                }
+            }
+            // WriteOutAllCmds sends this query even when its reply is already valid or the stop
+            // flag is set.
+            if ((!db.bValidJAPP && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine("$JAPP");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidJK && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine("$JK");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidJI && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine("$JI");
+                // Two queries share one pause.
+                OnWriteLine("$JSYSVER");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidGGAALLGNSSNMEA && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine("$JNMEA,GGAALLGNSS");
+                OnWriteLine("$JDIFFX,GNSSOUT");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidJLimit && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine("$JLIM,PDOP");
+                Thread.Sleep(iPauseTime);
+            }
+            if (!db.bValidInclude || WriteOutAllCmds)
+            {
+                OnWriteLine("$JDIFFX,INCLUDE");
+                OnWriteLine("$JDIFFX,EXCLUDE");
+                OnWriteLine("$JRTCM3,INCLUDE");
+                Thread.Sleep(iPauseTime);
+            }
+            // Turns the Thisport prefix into the short port name used by MENUREPLY, for example
+            // "PORTB..." becomes "B". If no prefix matches, the name is empty and the command ends
+            // in a comma.
+            if (WriteOutAllCmds)
+            {
+                string thisport = db.DataRxConfig.Thisport;
+                if (thisport != "")
+                {
+                    string LocalPort = "";
+                    if (thisport.StartsWith("PORTA"))
+                        LocalPort = "A";
+                    else if (thisport.StartsWith("PORTB"))
+                        LocalPort = "B";
+                    else if (thisport.StartsWith("PORTC"))
+                        LocalPort = "C";
+                    else if (thisport.StartsWith("PORTU"))
+                        LocalPort = "U";
+                    else if (thisport.StartsWith("BT1"))
+                        LocalPort = "BT1";
+                    else if (thisport.StartsWith("BT2"))
+                        LocalPort = "BT2";
+                    OnWriteLine("$JRELAY,PORTC,$MENUREPLY," + LocalPort);
+                    Thread.Sleep(iPauseTime);
+                    OnWriteLine("$JRELAY,PORTC,$JVERSION");
+                    Thread.Sleep(iPauseTime);
+                }
+            }
+            else
+            {
+                // At most 12 passes, each ending with a 250 ms wait. The relay queries go on even
+                // passes and "$JT" on passes 0, 4 and 8. The loop ends once JT is valid, or once
+                // both MENUREPLY and JVERSION are valid.
+                for (int j = 0; (!db.bValidJT) && (!db.bValidMenuReply || !db.bValidJVersion) && (j < 12) && (!bStopQueryFlag); j++)
+                {
+                    if (j % 2 == 0)
+                    {
+                        string thisport = db.DataRxConfig.Thisport;
+                        if (thisport != "")
+                        {
+                            string LocalPort = "";
+                            if (thisport.StartsWith("PORTA"))
+                                LocalPort = "A";
+                            else if (thisport.StartsWith("PORTB"))
+                                LocalPort = "B";
+                            else if (thisport.StartsWith("PORTC"))
+                                LocalPort = "C";
+                            else if (thisport.StartsWith("PORTU"))
+                                LocalPort = "U";
+                            else if (thisport.StartsWith("BT1"))
+                                LocalPort = "BT1";
+                            else if (thisport.StartsWith("BT2"))
+                                LocalPort = "BT2";
+                            // Only the answers still missing are asked for again.
+                            if (!db.bValidMenuReply && !bStopQueryFlag)
+                            {
+                                OnWriteLine("$JRELAY,PORTC,$MENUREPLY," + LocalPort);
+                                Thread.Sleep(iPauseTime);
+                            }
+                            if (!db.bValidJVersion && !bStopQueryFlag)
+                            {
+                                OnWriteLine("$JRELAY,PORTC,$JVERSION");
+                                Thread.Sleep(iPauseTime);
+                            }
+                        }
+                    }
+
+                    if ((j % 4 == 0) && (!db.bValidJT) && !bStopQueryFlag)
+                    {
+                        OnWriteLine("$JT");
+                        Thread.Sleep(iPauseTime);
+                    }
+                    Thread.Sleep(250);
+                }
+            }
+            // A last "$JT" request when the loop above ended without a valid JT.
+            if ((!db.bValidJT && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine("$JT");
+                Thread.Sleep(iPauseTime);
+            }
+            if (db.IsVector && !bStopQueryFlag)
+            {
+                QueryVectorSettings(ref bStopQueryFlag, WriteOutAllCmds, true);
+            }
+            if (db.S320 && !bStopQueryFlag)
+            {
+                QueryS320Settings(ref bStopQueryFlag, WriteOutAllCmds, true);
             }
 
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin65Rate > 0) || db.DataConfigPortA.fBin65Rate != db.OriginalConfigPortA.fBin65Rate) {
-                OnWriteLine(commandLead + $"$JBIN,65," + db.DataConfigPortA.fBin65Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin65 @ " + db.DataConfigPortA.sBin65Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
+            // The counter lives in db, not in this method. Each call goes on from where the last
+            // one stopped, and while the counter stays above 33 nothing is sent. Values 0 to 31
+            // send "$JRTK,30,n", 32 sends "$JRTK,1" and 33 sends "$JRTK,1,OTHER".
+            if (db.BaseStation && db.AuthorizedRTK && (!bStopQueryFlag || WriteOutAllCmds))
+            {
+                while (db.m_iBaseReferenceQueryCount <= 33)
+                {
+                    switch (db.m_iBaseReferenceQueryCount)
+                    {
+                        case 32:
+                            OnWriteLine("$JRTK,1");
+                            Thread.Sleep(iPauseTime);
+                            break;
+                        case 33:
+                            OnWriteLine("$JRTK,1,OTHER");
+                            Thread.Sleep(iPauseTime);
+                            break;
+                        default:
+                            OnWriteLine("$JRTK,30," + db.m_iBaseReferenceQueryCount);
+                            Thread.Sleep(iPauseTime);
+                            break;
+                    }
+                    db.m_iBaseReferenceQueryCount++;
+                }
+            }
+            // "$JNP" is asked for last. QueryReceiverSettings stops repeating this whole method
+            // once its reply is valid.
+            if ((!db.bValidJNP && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine("$JNP");
+                Thread.Sleep(iPauseTime);
+            }
+        }
+
+        /// <summary>
+        /// Clears the attitude, relay and N2K validity flags, so QueryVectorSettings asks for each
+        /// of them again.
+        /// </summary>
+        private void ResetVectorVariables()
+        {
+            db.bValidAttSummary = false;
+            db.bValidGyroaid = false;
+            db.bValidTiltaid = false;
+            db.bValidNegativeTilt = false;
+            db.bValidFlipBoard = false;
+            db.bValidLevel = false;
+            db.bValidHighMP = false;
+            db.bValidMSEP = false;
+            db.bValidCSEP = false;
+            db.bValidRollConfig = false;
+            db.bValidExact = false;
+            db.bValidNMEAHE = false;
+            db.bValidRAIM = false;
+            db.bValidJQueryMode = false;
+            db.bValidJVersion = false;
+            db.bValidN2KModel = false;
+            db.bValidN2KPCODE = false;
+            db.bValidN2KMCODE = false;
+            db.bValidN2KVersion = false;
+            db.bValidBin99Config = db.bValidN2KModel = db.bValidN2KMCODE = db.bValidN2KPCODE = db.bValidN2KVersion = false;
+        }
+
+        /// <summary>
+        /// Each item is queried only while its reply is not yet valid and the stop flag is clear.
+        /// WriteOutAllCmds lets a stopped query into the block but does not force the single items.
+        /// </summary>
+        private void QueryVectorSettings(ref bool bStopQueryFlag, bool WriteOutAllCmds, bool ResetVariables)
+        {
+
+            if (ResetVariables)
+                ResetVectorVariables();
+
+            if (!bStopQueryFlag || WriteOutAllCmds)
+            {
+                if (!db.bValidAttSummary && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,SUMMARY");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidGyroaid && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,GYROAID");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidTiltaid && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,TILTAID");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidNegativeTilt && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,NEGTILT");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidFlipBoard && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,FLIPBRD");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidLevel && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,LEVEL");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidHighMP && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,HIGHMP");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidMSEP && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,MSEP");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidCSEP && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,CSEP");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidRollConfig && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,ROLL");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidExact && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,EXACT");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidNMEAHE && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JATT,NMEAHE");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidRAIM && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JRAIM");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidJQueryMode && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JRELAY,PORTC,$JQUERYMODE");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidN2KMCODE && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JRELAY,PORTC,$JN2KSETUP,MCODE");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidN2KPCODE && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JRELAY,PORTC,$JN2KSETUP,PCODE");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidN2KModel && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JRELAY,PORTC,$JN2KSETUP,MODEL");
+                    Thread.Sleep(iPauseTime);
+                }
+                if (!db.bValidN2KVersion && !bStopQueryFlag)
+                {
+                    OnWriteLine("$JRELAY,PORTC,$JN2KSETUP,VERSION");
+                    Thread.Sleep(iPauseTime);
+                }
+                // The flag is set before sending, so this pair goes out once per reset even if no
+                // reply arrives. "$JWCONFIG,12,0" is written before the "$JWCONFIG,12" query.
+                if (!db.bValidBin99Config && !bStopQueryFlag)
+                {
+                    db.bValidBin99Config = true;
+                    OnWriteLine("$JWCONFIG,12,0");
+                    Thread.Sleep(iPauseTime);
+                    OnWriteLine("$JWCONFIG,12");
+                    Thread.Sleep(iPauseTime);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clears every S320 validity flag, so QueryS320Settings asks for each setting again.
+        /// </summary>
+        private void ResetS320Variables()
+        {
+            db.bValidS320JAUTH = false;
+            db.bValidS320JBuzzer = false;
+            db.bValidS320Powerstate = false;
+            db.bValidS320UTCOffset = false;
+            db.bValidS320JTiltCalibrate = false;
+            db.bValidS320JTiltConfig = false;
+            db.bValidS320JBluetoothName = false;
+            db.bValidS320JBluetoothPIN = false;
+            db.bValidS320JBluetoothMAC = false;
+            db.bValidS320RadioVersion = false;
+            db.bValidS320RadioPower = false;
+            db.bValidS320RadioFrequency = false;
+            db.bValidS320RadioValidModes = false;
+            db.bValidS320RadioMode = false;
+            db.bValidS320RadioBaseOutput = false;
+            db.bValidS320RadioChannelSpacing = false;
+            db.bValidS320RadioChannel = false;
+            db.bValidS320APNCFG = false;
+            db.bValidS320GSMCFG = false;
+            db.bValidS320JSMSCONFIG = false;
+        }
+
+        /// <summary>
+        /// The local stop flag is never set, so this form always runs to the end.
+        /// </summary>
+        public void QueryS320Settings(bool WriteOutAllCommands, bool ResetVariables)
+        {
+            bool bStopFlag = false;
+            QueryS320Settings(ref bStopFlag, WriteOutAllCommands, ResetVariables);
+        }
+
+        private void QueryS320Settings(ref bool bStopQueryFlag, bool WriteOutAllCmds, bool ResetVariables)
+        {
+
+            if (ResetVariables)
+                ResetS320Variables();
+
+            // Every S320 query is relayed through PORTC with this prefix.
+            string csPrefix = "$JRELAY,PORTC,";
+            // WriteOutAllCmds sends each query whatever its validity or the stop flag.
+            if ((!db.bValidS320JAUTH && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JAUTH");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320JBuzzer && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JBUZZER");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320Powerstate && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$POWERSTATE");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320UTCOffset && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JUTCOFFSET");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320JTiltCalibrate && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JTILT,CALIBRATE");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320JTiltConfig && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JTILT,CONFIG");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320JBluetoothName && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JBLUETOOTH,NAME");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320JBluetoothPIN && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JBLUETOOTH,PIN");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320JBluetoothMAC && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JBLUETOOTH,MAC");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320RadioVersion && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JRADIO,VERSION");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320RadioPower && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JRADIO,POWER");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320RadioFrequency && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JRADIO,FREQUENCY");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320RadioValidModes && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JRADIO,MODES");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320RadioMode && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JRADIO,MODE");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320RadioBaseOutput && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                // Base output is asked for through the GSM command when the GSM power state reads
+                // exactly "ON", and through the radio command otherwise.
+                if (db.DataS320Config.S320PowerstateGSM == "ON")
+                {
+                    OnWriteLine(string.Concat(csPrefix, "$GSM,BASEOUTPUT"));
+                }
+                else
+                {
+                    OnWriteLine(string.Concat(csPrefix, "$JRADIO,BASEOUTPUT"));
+                }
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320RadioChannelSpacing && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JRADIO,CHANNELSPACING");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320RadioChannel && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JRADIO,CHANNEL");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320APNCFG && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$APNCFG");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320GSMCFG && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$GSMCFG");
+                Thread.Sleep(iPauseTime);
+            }
+            if ((!db.bValidS320JSMSCONFIG && !bStopQueryFlag) || WriteOutAllCmds)
+            {
+                OnWriteLine(csPrefix + "$JSMS,CONFIG");
+                Thread.Sleep(iPauseTime);
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Event-handler form. It polls for missing replies and never writes out all commands.
+        /// </summary>
+        public void configurator_QuerySettings(object sender, ref bool bStop)
+        {
+            QueryReceiverSettings(ref bStop, false);
+        }
+        public void QueryReceiverSettings(bool WriteOutAllCommands)
+        {
+            // The local stop flag is never set, so this form runs until JNP is valid or its passes
+            // run out.
+            bool bStopFlag = false;
+            QueryReceiverSettings(ref bStopFlag, WriteOutAllCommands);
+        }
+        public void QueryReceiverSettings(ref bool bStopQueryFlag, bool WriteOutAllCommands)
+        {
+
+            // In demo mode nothing is sent and no event is raised.
+            if (!db.runningInDemoMode)
+            {
+                if (bCANconfigurator)
+                {
+                    CANportQueryRequest?.Invoke(this);
+                }
+                else
+                {
+                    // Update of JSHOW messages is forced on for the query, and the earlier setting
+                    // is put back afterwards.
+                    bool bWasEnabled = db.JshowMessagesUpdateEnabled;
+                    db.JshowMessagesUpdateEnabled = true;
+
+                    db.Initialize();
+                    // At most 8 passes, each with a 250 ms wait, with portQueryCommands run on
+                    // passes 0, 2, 4 and 6. The loop ends once JNP is valid or the stop flag is
+                    // set.
+                    for (int i = 0; (!db.bValidJNP) && (i < 8) && (!bStopQueryFlag); i++)
+                    {
+                        if (i % 2 == 0)
+                            portQueryCommands(ref bStopQueryFlag, WriteOutAllCommands);
+                        Thread.Sleep(250);
+                    }
+                    
+                    db.JshowMessagesUpdateEnabled = bWasEnabled;
+                }
+            }
+        }
+
+        private void ChangePortBaudRate(int BaudRate, string PortName)
+        {
+            string csCMD = "";
+            // Example: 19200 and "PORTA" give "$JBAUD,19200,PORTA,SAVE".
+            csCMD = "$JBAUD," + BaudRate + "," + PortName;
+            csCMD += ",SAVE";
+            OnWriteLine(csCMD);
+            // Only Thisport is upper-cased, so PortName must already be upper case to match. On a
+            // match the local side is asked to follow the new baud rate.
+            if (db.DataRxConfig.Thisport.ToUpper() == PortName)
+                OnBaudRateChangeRequest(BaudRate);
+        }
+
+        private void OnBaudRateChangeRequest(int baudrate)
+        {
+            BaudRateChangeRequest?.Invoke(this, baudrate);
+        }
+
+        /// <summary>
+        /// Sends the rate-0 form of each message that SetupRequiredMessages turns on. There is no
+        /// stop flag, so every step always runs.
+        /// </summary>
+        public void TurnOffRequiredMessages()
+        {
+            // Status text shown while the messages are turned off. It is cleared at the end.
+            db.SaveStatusString = "Turning off excess messages...";
+            OnWriteLine("$JBIN,1,0");
+            Thread.Sleep(iPauseTime);
+            OnWriteLine("$JBIN,99,0");
+            Thread.Sleep(iPauseTime);
+            OnWriteLine("$JASC,GPGST,0");
+            Thread.Sleep(iPauseTime);
+            OnWriteLine("$JASC,GPGSA,0");
+            Thread.Sleep(iPauseTime);
+            OnWriteLine("$JASC,D1,0");
+            Thread.Sleep(iPauseTime);
+            OnWriteLine("$JASC,GPZDA,0");
+            Thread.Sleep(iPauseTime);
+            OnWriteLine("$JASC,GPGNS,0");
+            Thread.Sleep(iPauseTime);
+            OnWriteLine("$JASC,PSAT,RTKSTAT,0");
+            Thread.Sleep(iPauseTime);
+
+            //Added Sigma and attitude messages
+            if (db.Eclipse || db.Eclipse2)
+            {
+                OnWriteLine("$JBIN,89,0");
+                Thread.Sleep(iPauseTime);
+            }
+            if (db.AuthorizedL2)
+            {
+                OnWriteLine("$JBIN,100,0");
+                Thread.Sleep(iPauseTime);
+            }
+            if (db.AuthorizedGLONASS)
+            {
+                OnWriteLine("$JBIN,69,0");
+                Thread.Sleep(iPauseTime);
+            }
+            if (db.IsVector)
+            {
+                OnWriteLine("$JBIN,1,0");
+                Thread.Sleep(iPauseTime);
+                OnWriteLine("$JASC,GPHPR,0");
+                Thread.Sleep(iPauseTime);
+                OnWriteLine("$JASC,GPROT,0");
+                Thread.Sleep(iPauseTime);
+                OnWriteLine("$JASC,GPHEV,0");
+                Thread.Sleep(iPauseTime);
+            }
+            if (db.Beacon)
+            {
+                OnWriteLine("$PCSI,1,0");
+                Thread.Sleep(iPauseTime);
             }
 
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin66Rate > 0) || db.DataConfigPortA.fBin66Rate != db.OriginalConfigPortA.fBin66Rate) {
-                OnWriteLine(commandLead + $"$JBIN,66," + db.DataConfigPortA.fBin66Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin66 @ " + db.DataConfigPortA.sBin66Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin69Rate > 0) || db.DataConfigPortA.fBin69Rate != db.OriginalConfigPortA.fBin69Rate) {
-                OnWriteLine(commandLead + $"$JBIN,69," + db.DataConfigPortA.fBin69Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin69 @ " + db.DataConfigPortA.sBin69Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin76Rate > 0) || db.DataConfigPortA.fBin76Rate != db.OriginalConfigPortA.fBin76Rate) {
-                OnWriteLine(commandLead + $"$JBIN,76," + db.DataConfigPortA.fBin76Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin76 @ " + db.DataConfigPortA.sBin76Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin80Rate > 0) || db.DataConfigPortA.fBin80Rate != db.OriginalConfigPortA.fBin80Rate) {
-                OnWriteLine(commandLead + $"$JBIN,80," + db.DataConfigPortA.fBin80Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin80 @ " + db.DataConfigPortA.sBin80Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin89Rate > 0) || db.DataConfigPortA.fBin89Rate != db.OriginalConfigPortA.fBin89Rate) {
-                OnWriteLine(commandLead + $"$JBIN,89," + db.DataConfigPortA.fBin89Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin89 @ " + db.DataConfigPortA.sBin89Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin93Rate > 0) || db.DataConfigPortA.fBin93Rate != db.OriginalConfigPortA.fBin93Rate) {
-                OnWriteLine(commandLead + $"$JBIN,93," + db.DataConfigPortA.fBin93Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin93 @ " + db.DataConfigPortA.sBin93Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin94Rate > 0) || db.DataConfigPortA.fBin94Rate != db.OriginalConfigPortA.fBin94Rate) {
-                OnWriteLine(commandLead + $"$JBIN,94," + db.DataConfigPortA.fBin94Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin94 @ " + db.DataConfigPortA.sBin94Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin95Rate > 0) || db.DataConfigPortA.fBin95Rate != db.OriginalConfigPortA.fBin95Rate) {
-                OnWriteLine(commandLead + $"$JBIN,95," + db.DataConfigPortA.fBin95Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin95 @ " + db.DataConfigPortA.sBin95Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin96Rate > 0) || db.DataConfigPortA.fBin96Rate != db.OriginalConfigPortA.fBin96Rate) {
-                OnWriteLine(commandLead + $"$JBIN,96," + db.DataConfigPortA.fBin96Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin96 @ " + db.DataConfigPortA.sBin96Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin97Rate > 0) || db.DataConfigPortA.fBin97Rate != db.OriginalConfigPortA.fBin97Rate) {
-                OnWriteLine(commandLead + $"$JBIN,97," + db.DataConfigPortA.fBin97Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin97 @ " + db.DataConfigPortA.sBin97Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin98Rate > 0) || db.DataConfigPortA.fBin98Rate != db.OriginalConfigPortA.fBin98Rate) {
-                OnWriteLine(commandLead + $"$JBIN,98," + db.DataConfigPortA.fBin98Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin98 @ " + db.DataConfigPortA.sBin98Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fBin99Rate > 0) || db.DataConfigPortA.fBin99Rate != db.OriginalConfigPortA.fBin99Rate) {
-                OnWriteLine(commandLead + $"$JBIN,99," + db.DataConfigPortA.fBin99Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set Bin99 @ " + db.DataConfigPortA.sBin99Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fCMRRate > 0) || db.DataConfigPortA.fCMRRate != db.OriginalConfigPortA.fCMRRate) {
-                // From here on, text messages use $JASC with the message name, where the binary
-                // messages above used $JBIN with a number. Otherwise the send, status, and pause
-                // pattern is the same.
-                OnWriteLine(commandLead + $"$JASC,CMR," + db.DataConfigPortA.fCMRRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set CMR @ " + db.DataConfigPortA.sCMRRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fDFXRate > 0) || db.DataConfigPortA.fDFXRate != db.OriginalConfigPortA.fDFXRate) {
-                OnWriteLine(commandLead + $"$JASC,DFX," + db.DataConfigPortA.fDFXRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set DFX @ " + db.DataConfigPortA.sDFXRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fHEVRate > 0) || db.DataConfigPortA.fHEVRate != db.OriginalConfigPortA.fHEVRate) {
-                // The command names GPHEV, while the field it reads is named HEV. The text sent is
-                // what the receiver sees.
-                OnWriteLine(commandLead + $"$JASC,GPHEV," + db.DataConfigPortA.fHEVRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPHEV @ " + db.DataConfigPortA.sHEVRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGGARate > 0) || db.DataConfigPortA.fGGARate != db.OriginalConfigPortA.fGGARate) {
-                OnWriteLine(commandLead + $"$JASC,GPGGA," + db.DataConfigPortA.fGGARate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPGGA @ " + db.DataConfigPortA.sGGARate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGLGSVRate > 0) || db.DataConfigPortA.fGLGSVRate != db.OriginalConfigPortA.fGLGSVRate) {
-                OnWriteLine(commandLead + $"$JASC,GLGSV," + db.DataConfigPortA.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GLGSV @ " + db.DataConfigPortA.sGLGSVRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGLLRate > 0) || db.DataConfigPortA.fGLLRate != db.OriginalConfigPortA.fGLLRate) {
-                OnWriteLine(commandLead + $"$JASC,GPGLL," + db.DataConfigPortA.fGLLRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPGLL @ " + db.DataConfigPortA.sGLLRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGNGNSRate > 0) || db.DataConfigPortA.fGNGNSRate != db.OriginalConfigPortA.fGNGNSRate) {
-                OnWriteLine(commandLead + $"$JASC,GNGNS," + db.DataConfigPortA.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GNGNS @ " + db.DataConfigPortA.sGNGNSRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGNGSARate > 0) || db.DataConfigPortA.fGNGSARate != db.OriginalConfigPortA.fGNGSARate) {
-                OnWriteLine(commandLead + $"$JASC,GNGSA," + db.DataConfigPortA.fGNGSARate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GNGSA @ " + db.DataConfigPortA.sGNGSARate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGNSRate > 0) || db.DataConfigPortA.fGNSRate != db.OriginalConfigPortA.fGNSRate) {
-                OnWriteLine(commandLead + $"$JASC,GPGNS," + db.DataConfigPortA.fGNSRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPGNS @ " + db.DataConfigPortA.sGNSRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGRSRate > 0) || db.DataConfigPortA.fGRSRate != db.OriginalConfigPortA.fGRSRate) {
-                OnWriteLine(commandLead + $"$JASC,GPGRS," + db.DataConfigPortA.fGRSRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPGRS @ " + db.DataConfigPortA.sGRSRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGSARate > 0) || db.DataConfigPortA.fGSARate != db.OriginalConfigPortA.fGSARate) {
-                OnWriteLine(commandLead + $"$JASC,GPGSA," + db.DataConfigPortA.fGSARate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPGSA @ " + db.DataConfigPortA.sGSARate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGSTRate > 0) || db.DataConfigPortA.fGSTRate != db.OriginalConfigPortA.fGSTRate) {
-                OnWriteLine(commandLead + $"$JASC,GPGST," + db.DataConfigPortA.fGSTRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPGST @ " + db.DataConfigPortA.sGSTRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fGSVRate > 0) || db.DataConfigPortA.fGSVRate != db.OriginalConfigPortA.fGSVRate) {
-                OnWriteLine(commandLead + $"$JASC,GPGSV," + db.DataConfigPortA.fGSVRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPGSV @ " + db.DataConfigPortA.sGSVRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fHDTRate > 0) || db.DataConfigPortA.fHDTRate != db.OriginalConfigPortA.fHDTRate) {
-                OnWriteLine(commandLead + $"$JASC,GPHDT," + db.DataConfigPortA.fHDTRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPHDT @ " + db.DataConfigPortA.sHDTRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fHPRRate > 0) || db.DataConfigPortA.fHPRRate != db.OriginalConfigPortA.fHPRRate) {
-                OnWriteLine(commandLead + $"$JASC,GPHPR," + db.DataConfigPortA.fHPRRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPHPR @ " + db.DataConfigPortA.sHPRRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fPASHRRate > 0) || db.DataConfigPortA.fPASHRRate != db.OriginalConfigPortA.fPASHRRate) {
-                OnWriteLine(commandLead + $"$JASC,PASHR," + db.DataConfigPortA.fPASHRRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set PASHR @ " + db.DataConfigPortA.sPASHRRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fPTSS1Rate > 0) || db.DataConfigPortA.fPTSS1Rate != db.OriginalConfigPortA.fPTSS1Rate) {
-                OnWriteLine(commandLead + $"$JASC,PTSS1," + db.DataConfigPortA.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set PTSS1 @ " + db.DataConfigPortA.sPTSS1Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fRTKSTATRate > 0) || db.DataConfigPortA.fRTKSTATRate != db.OriginalConfigPortA.fRTKSTATRate) {
-                // This command carries an extra PSAT token before the message name. Its status
-                // line below reports the numeric rate field rather than a string field.
-                OnWriteLine(commandLead + $"$JASC,PSAT,RTKSTAT," + db.DataConfigPortA.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set RTKSTAT @ " + db.DataConfigPortA.fRTKSTATRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fRD1Rate > 0) || db.DataConfigPortA.fRD1Rate != db.OriginalConfigPortA.fRD1Rate) {
-                // The receiver is sent the token "D1", while the field and the status text say
-                // RD1.
-                OnWriteLine(commandLead + $"$JASC,D1," + db.DataConfigPortA.fRD1Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set RD1 @ " + db.DataConfigPortA.sRD1Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fRMCRate > 0) || db.DataConfigPortA.fRMCRate != db.OriginalConfigPortA.fRMCRate) {
-                OnWriteLine(commandLead + $"$JASC,GPRMC," + db.DataConfigPortA.fRMCRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPRMC @ " + db.DataConfigPortA.sRMCRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fROTRate > 0) || db.DataConfigPortA.fROTRate != db.OriginalConfigPortA.fROTRate) {
-                OnWriteLine(commandLead + $"$JASC,GPROT," + db.DataConfigPortA.fROTRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPROT @ " + db.DataConfigPortA.sROTRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fROXRate > 0) || db.DataConfigPortA.fROXRate != db.OriginalConfigPortA.fROXRate) {
-                OnWriteLine(commandLead + $"$JASC,ROX," + db.DataConfigPortA.fROXRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set ROX @ " + db.DataConfigPortA.sROXRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fRRERate > 0) || db.DataConfigPortA.fRRERate != db.OriginalConfigPortA.fRRERate) {
-                OnWriteLine(commandLead + $"$JASC,GPRRE," + db.DataConfigPortA.fRRERate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPRRE @ " + db.DataConfigPortA.sRRERate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fRTCM3Rate > 0) || db.DataConfigPortA.fRTCM3Rate != db.OriginalConfigPortA.fRTCM3Rate) {
-                OnWriteLine(commandLead + $"$JASC,RTCM3," + db.DataConfigPortA.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set RTCM3 @ " + db.DataConfigPortA.sRTCM3Rate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fVTGRate > 0) || db.DataConfigPortA.fVTGRate != db.OriginalConfigPortA.fVTGRate) {
-                OnWriteLine(commandLead + $"$JASC,GPVTG," + db.DataConfigPortA.fVTGRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPVTG @ " + db.DataConfigPortA.sVTGRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fZDARate > 0) || db.DataConfigPortA.fZDARate != db.OriginalConfigPortA.fZDARate) {
-                OnWriteLine(commandLead + $"$JASC,GPZDA," + db.DataConfigPortA.fZDARate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPZDA @ " + db.DataConfigPortA.sZDARate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fHDGRate > 0) || db.DataConfigPortA.fHDGRate != db.OriginalConfigPortA.fHDGRate) {
-                OnWriteLine(commandLead + $"$JASC,GPHDG," + db.DataConfigPortA.fHDGRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPHDG @ " + db.DataConfigPortA.sHDGRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fHDMRate > 0) || db.DataConfigPortA.fHDMRate != db.OriginalConfigPortA.fHDMRate) {
-                OnWriteLine(commandLead + $"$JASC,GPHDM," + db.DataConfigPortA.fHDMRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPHDM @ " + db.DataConfigPortA.sHDMRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fALMRate > 0) || db.DataConfigPortA.fALMRate != db.OriginalConfigPortA.fALMRate) {
-                OnWriteLine(commandLead + $"$JASC,GPALM," + db.DataConfigPortA.fALMRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPALM @ " + db.DataConfigPortA.sALMRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            if ((db.DataRxConfig.Thisport.ToUpper() == "PORTA" && db.DataConfigPortA.fDTMRate > 0) || db.DataConfigPortA.fDTMRate != db.OriginalConfigPortA.fDTMRate) {
-                OnWriteLine(commandLead + $"$JASC,GPDTM," + db.DataConfigPortA.fDTMRate.ToString(CultureInfo.InvariantCulture) + commandPort);
-                db.SaveStatusString = "PORTA: set GPDTM @ " + db.DataConfigPortA.sDTMRate;
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
-
-            // The baud rate is set only when it is above zero and differs from the original.
-            // Unlike the message rates, it is never re-sent just because the link runs through
-            // PORTA. A zero value is treated as "not set" and skipped. This step comes after every
-            // message command. If it came earlier, the commands that follow would be sent at a
-            // rate the port no longer uses.
-            if ((db.DataConfigPortA.iBaudRate > 0) && (db.DataConfigPortA.iBaudRate != db.OriginalConfigPortA.iBaudRate)) {
-                db.SaveStatusString = "PORTA: set Baud rate @ " + db.DataConfigPortA.iBaudRate.ToString();
-                // The second assignment replaces the first before any further code runs, so the
-                // last text is what remains in SaveStatusString.
-                db.SaveStatusString = "PORTA: Switching Baud rate to " + db.DataConfigPortA.iBaudRate.ToString();
-                // The port and the receiver have to end up at the same baud rate for later traffic
-                // to be understood. ChangePortBaudRate is given the new rate and the port name for
-                // that purpose.
-                ChangePortBaudRate(db.DataConfigPortA.iBaudRate, "PORTA");
-                // This pause follows the baud switch, so the link has time to settle before the
-                // caller sends anything at the new rate.
-                System.Threading.Thread.Sleep(iPauseTime);
-            }
+            // The same one-second wait as at the end of SetupRequiredMessages, before the status
+            // is cleared.
+            Thread.Sleep(1000);
+            db.SaveStatusString = "";
         }
     }
 }
