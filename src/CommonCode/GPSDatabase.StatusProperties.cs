@@ -13,42 +13,42 @@ namespace CommonCode
     {
         // Property changed routines
         #region Events
-        private PropertyChangedEventHandler ep;
-        private EventHandler eq;
+        private PropertyChangedEventHandler propertyChanged;
+        private EventHandler saveStatusStringChanged;
         public event PropertyChangedEventHandler PropertyChanged
         {
             add
             {
-                ep += value;
+                propertyChanged += value;
             }
             remove
             {
-                ep -= value;
+                propertyChanged -= value;
             }
         }
         public event EventHandler SaveStatusStringChanged
         {
             add
             {
-                eq += value;
+                saveStatusStringChanged += value;
             }
             remove
             {
-                eq -= value;
+                saveStatusStringChanged -= value;
             }
         }
         private void OnPropertyChanged(string propertyName)
         {
-            if (ep != null)
+            if (propertyChanged != null)
             {
-                ep(this, new PropertyChangedEventArgs(propertyName));
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
         private void OnSaveStatusStringChanged()
         {
-            if (eq != null)
+            if (saveStatusStringChanged != null)
             {
-                eq(this, new EventArgs());
+                saveStatusStringChanged(this, new EventArgs());
             }
         }
         #endregion Events
@@ -70,11 +70,11 @@ namespace CommonCode
        
         public void UpdateAllProperties()
         {
-            if (ep != null)
+            if (propertyChanged != null)
             {
                 // The event is raised with null arguments rather than a property name, so each
                 // handler must accept null event args.
-                ep(this, null);
+                propertyChanged(this, null);
             }
         }
         
