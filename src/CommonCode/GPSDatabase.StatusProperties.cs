@@ -610,7 +610,7 @@ namespace CommonCode
         {
             get
             {
-                int num;
+                int satsTracked;
                 // NavCondition must be non-null before this is read. The length check sits outside
                 // the try, so a null value throws to the caller.
                 if (NavCondition.Length > 0)
@@ -620,18 +620,18 @@ namespace CommonCode
                         // The last character of NavCondition is read as one hex digit, so the
                         // count ranges from 0 to 15. For example, a string ending in 'C' gives 12.
                         // A non-hex character gives 0.
-                        num = int.Parse(NavCondition[NavCondition.Length - 1].ToString(), System.Globalization.NumberStyles.AllowHexSpecifier);
+                        satsTracked = int.Parse(NavCondition[NavCondition.Length - 1].ToString(), System.Globalization.NumberStyles.AllowHexSpecifier);
                     }
                     catch (Exception)
                     {
-                        num = 0;
+                        satsTracked = 0;
                     }
                 }
                 else
                 {
                     return 0;
                 }
-                return num;
+                return satsTracked;
             }
         }
 
@@ -639,25 +639,25 @@ namespace CommonCode
         {
             get
             {
-                int num;
+                int satsAboveMask;
                 if (NavCondition.Length > 4)
                 {
                     try
                     {
                         // The fifth character from the end is read as one hex digit. For example,
                         // "ABCDEF" gives 'B', which is 11.
-                        num = int.Parse(NavCondition[NavCondition.Length - 5].ToString(), System.Globalization.NumberStyles.AllowHexSpecifier);
+                        satsAboveMask = int.Parse(NavCondition[NavCondition.Length - 5].ToString(), System.Globalization.NumberStyles.AllowHexSpecifier);
                     }
                     catch (Exception)
                     {
-                        num = 0;
+                        satsAboveMask = 0;
                     }
                 }
                 else
                 {
                     return 0;
                 }
-                return num;
+                return satsAboveMask;
             }
         }
 
@@ -665,35 +665,35 @@ namespace CommonCode
         {
             get
             {
-                int num;
+                int corrections;
                 if (NavCondition.Length > 5)
                 {
                     try
                     {
                         // The sixth character from the end is read as one hex digit. For example,
                         // "ABCDEF" gives 'A', which is 10.
-                        int num2 = int.Parse(NavCondition[NavCondition.Length - 6].ToString(), System.Globalization.NumberStyles.AllowHexSpecifier);
+                        int reported = int.Parse(NavCondition[NavCondition.Length - 6].ToString(), System.Globalization.NumberStyles.AllowHexSpecifier);
                         // The result is capped at the tracked count. For example, with "ABCDEF"
                         // the value 10 stays as it is because the last digit 'F' gives 15 tracked.
-                        if (num2 > iSatsTracked)
+                        if (reported > iSatsTracked)
                         {
-                            num = iSatsTracked;
+                            corrections = iSatsTracked;
                         }
                         else
                         {
-                            num = num2;
+                            corrections = reported;
                         }
                     }
                     catch (Exception)
                     {
-                        num = 0;
+                        corrections = 0;
                     }
                 }
                 else
                 {
                     return 0;
                 }
-                return num;
+                return corrections;
             }
         }
 

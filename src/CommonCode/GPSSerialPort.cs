@@ -122,9 +122,9 @@ namespace CommonCode
 							this.stopWatchDataReceived.Reset();
 						}
 						int bytesToRead = this.serialPort.BytesToRead;
-						byte[] array = new byte[bytesToRead];
-						this.serialPort.Read(array, 0, bytesToRead);
-						this.OnNewSerialDataReceived(array, bytesToRead);
+						byte[] bytes = new byte[bytesToRead];
+						this.serialPort.Read(bytes, 0, bytesToRead);
+						this.OnNewSerialDataReceived(bytes, bytesToRead);
 						lock (this.stopWatchDataReceived)
 						{
 							this.stopWatchDataReceived.Reset();
@@ -376,21 +376,21 @@ namespace CommonCode
 		{
 			this.Status1 = "";
 			this.Status2 = "";
-			int num = 0;
+			int ratesToTry = 0;
 			if (this.ConnectionMode == 0)
 			{
-				num = 1;
+				ratesToTry = 1;
 			}
 			else if (this.ConnectionMode == 1)
 			{
 				// Only mode 1 walks the whole baud table; modes 0 and 2 try a single rate.
-				num = this.m_iBaudRate.Length;
+				ratesToTry = this.m_iBaudRate.Length;
 			}
 			else if (this.ConnectionMode == 2)
 			{
-				num = 1;
+				ratesToTry = 1;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < ratesToTry; i++)
 			{
 				if (this.StopReadingSerialPortData)
 				{
@@ -403,12 +403,12 @@ namespace CommonCode
 				{
 					// Each poll step is 250 ms, so mode 1 waits about 5 s per rate and mode 0
 					// waits about 15 s. The $JK probe goes out on even steps, every 500 ms.
-					int num2 = 20;
+					int pollSteps = 20;
 					if (this.ConnectionMode == 0)
 					{
-						num2 = 60;
+						pollSteps = 60;
 					}
-					for (int j = 0; j < num2; j++)
+					for (int j = 0; j < pollSteps; j++)
 					{
 						// db.bValidJK is the only sign that the receiver answered. The wait ends
 						// early once it is set or the search is stopped.
@@ -561,15 +561,15 @@ namespace CommonCode
 					// "\r\n$JBAUD,19200,SAVE\r\n". A $JBAUD for another port is sent as typed.
 					if (str.ToUpper().StartsWith("$JBAUD,"))
 					{
-						string[] array = str.Split(new char[]
+						string[] fields = str.Split(new char[]
 						{
 							','
 						});
-						if ((array.Length == 3 && array[2].ToUpper() == this.db.DataRxConfig.Thisport) || array.Length == 2)
+						if ((fields.Length == 3 && fields[2].ToUpper() == this.db.DataRxConfig.Thisport) || fields.Length == 2)
 						{
 							try
 							{
-								this.serialPort.Write("\r\n$JBAUD," + array[1] + ",SAVE\r\n");
+								this.serialPort.Write("\r\n$JBAUD," + fields[1] + ",SAVE\r\n");
 								Thread.Sleep(2000);
 							}
 							catch (Exception)
