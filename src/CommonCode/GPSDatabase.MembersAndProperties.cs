@@ -217,7 +217,7 @@ namespace CommonCode
                     case 1:
                         //Deg mins
                         value = (Math.Abs(_myReferenceLatitude) - (int)Math.Abs(_myReferenceLatitude)) * 60;
-                        return (_myReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(_myReferenceLatitude)).ToString() + " " + ((double)value).ToString("0#.######");
+                        return (_myReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(_myReferenceLatitude)).ToString() + " " + value.ToString("0#.######");
                     case 2:
                         //Decimal degrees
                     default:
@@ -320,7 +320,7 @@ namespace CommonCode
                     case 1:
                         //Deg mins
                         value = (Math.Abs(_myReferenceLongitude) - (int)Math.Abs(_myReferenceLongitude)) * 60;
-                        return (_myReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(_myReferenceLongitude)).ToString() + " " + ((double)value).ToString("0#.######");
+                        return (_myReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(_myReferenceLongitude)).ToString() + " " + value.ToString("0#.######");
                     case 2:
                         //Decimal degrees
                     default:
@@ -507,7 +507,7 @@ namespace CommonCode
                     case 1:
                         //Deg mins
                         value = (Math.Abs(_myBaseReferenceLatitude) - (int)Math.Abs(_myBaseReferenceLatitude)) * 60;
-                        return (_myBaseReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(_myBaseReferenceLatitude)).ToString() + " " + ((double)value).ToString("0#.######");
+                        return (_myBaseReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(_myBaseReferenceLatitude)).ToString() + " " + value.ToString("0#.######");
                     case 2:
                         //Decimal degrees
                     default:
@@ -542,7 +542,7 @@ namespace CommonCode
                     case 1:
                         //Deg mins
                         value = (Math.Abs(_myBaseReferenceLongitude) - (int)Math.Abs(_myBaseReferenceLongitude)) * 60;
-                        return (_myBaseReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(_myBaseReferenceLongitude)).ToString() + " " + ((double)value).ToString("0#.######");
+                        return (_myBaseReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(_myBaseReferenceLongitude)).ToString() + " " + value.ToString("0#.######");
                     case 2:
                         //Decimal degrees
                     default:
