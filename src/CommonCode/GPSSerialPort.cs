@@ -328,15 +328,15 @@ namespace CommonCode
 			}
 			catch (IOException ex)
 			{
-				bool flag = false;
-				string text = "";
+				bool reopened = false;
+				string retryMark = "";
 				// When the port is not found, the last character of the name is dropped and the
 				// open is tried once more.
 				if (ex.Message.Contains("does not exist") || ex.Message.Contains("The system cannot find the file specified"))
 				{
 					try
 					{
-						text = "!";
+						retryMark = "!";
 						PortName = PortName.Substring(0, PortName.Length - 1);
 						this.serialPort.PortName = PortName;
 						this.db.SerialPortName = PortName;
@@ -346,17 +346,17 @@ namespace CommonCode
 							Thread.Sleep(5000);
 						}
 						this.serialPort.Open();
-						flag = true;
+						reopened = true;
 					}
 					catch (Exception)
 					{
 					}
 				}
-				if (!flag)
+				if (!reopened)
 				{
 					// A trailing "!" on the status means the shortened-name retry was also
 					// attempted.
-					this.Status2 = "Already Open!" + text;
+					this.Status2 = "Already Open!" + retryMark;
 					this.StopReadingSerialPortData = true;
 				}
 			}
@@ -588,9 +588,8 @@ namespace CommonCode
 					}
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception)
 			{
-				string message = ex2.Message;
 			}
 		}
 
