@@ -294,220 +294,220 @@ namespace CommonCode
             // the order used for the other two ports.
             if (DataConfigBT1.fBin100Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,100," + DataConfigBT1.fBin100Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,100," + DataConfigBT1.fBin100Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin1Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,1," + DataConfigBT1.fBin1Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,1," + DataConfigBT1.fBin1Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin2Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,2," + DataConfigBT1.fBin2Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,2," + DataConfigBT1.fBin2Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin62Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,62," + DataConfigBT1.fBin62Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,62," + DataConfigBT1.fBin62Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin65Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,65," + DataConfigBT1.fBin65Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,65," + DataConfigBT1.fBin65Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin66Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,66," + DataConfigBT1.fBin66Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,66," + DataConfigBT1.fBin66Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin69Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,69," + DataConfigBT1.fBin69Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,69," + DataConfigBT1.fBin69Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin76Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,76," + DataConfigBT1.fBin76Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,76," + DataConfigBT1.fBin76Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin80Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,80," + DataConfigBT1.fBin80Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,80," + DataConfigBT1.fBin80Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin89Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,89," + DataConfigBT1.fBin89Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,89," + DataConfigBT1.fBin89Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin93Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,93," + DataConfigBT1.fBin93Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,93," + DataConfigBT1.fBin93Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin94Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,94," + DataConfigBT1.fBin94Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,94," + DataConfigBT1.fBin94Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin95Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,95," + DataConfigBT1.fBin95Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,95," + DataConfigBT1.fBin95Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin96Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,96," + DataConfigBT1.fBin96Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,96," + DataConfigBT1.fBin96Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin97Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,97," + DataConfigBT1.fBin97Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,97," + DataConfigBT1.fBin97Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin98Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,98," + DataConfigBT1.fBin98Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,98," + DataConfigBT1.fBin98Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fBin99Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,99," + DataConfigBT1.fBin99Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,99," + DataConfigBT1.fBin99Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // Text messages follow the binary ones. The names written here are the same as for
             // PortM, including GPHEV for fHEVRate and GPGNS for fGNSRate.
             if (DataConfigBT1.fCMRRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,CMR," + DataConfigBT1.fCMRRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,CMR," + DataConfigBT1.fCMRRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fDFXRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,DFX," + DataConfigBT1.fDFXRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,DFX," + DataConfigBT1.fDFXRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fHEVRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPHEV," + DataConfigBT1.fHEVRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPHEV," + DataConfigBT1.fHEVRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGGARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGGA," + DataConfigBT1.fGGARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGGA," + DataConfigBT1.fGGARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGLGSVRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GLGSV," + DataConfigBT1.fGLGSVRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GLGSV," + DataConfigBT1.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGLLRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGLL," + DataConfigBT1.fGLLRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGLL," + DataConfigBT1.fGLLRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGNGNSRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GNGNS," + DataConfigBT1.fGNGNSRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GNGNS," + DataConfigBT1.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGNGSARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GNGSA," + DataConfigBT1.fGNGSARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GNGSA," + DataConfigBT1.fGNGSARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGNSRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGNS," + DataConfigBT1.fGNSRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGNS," + DataConfigBT1.fGNSRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGRSRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGRS," + DataConfigBT1.fGRSRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGRS," + DataConfigBT1.fGRSRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGSARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGSA," + DataConfigBT1.fGSARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGSA," + DataConfigBT1.fGSARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGSTRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGST," + DataConfigBT1.fGSTRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGST," + DataConfigBT1.fGSTRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fGSVRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGSV," + DataConfigBT1.fGSVRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGSV," + DataConfigBT1.fGSVRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fHDTRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPHDT," + DataConfigBT1.fHDTRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPHDT," + DataConfigBT1.fHDTRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fHPRRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPHPR," + DataConfigBT1.fHPRRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPHPR," + DataConfigBT1.fHPRRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fPASHRRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,PASHR," + DataConfigBT1.fPASHRRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,PASHR," + DataConfigBT1.fPASHRRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fPTSS1Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,PTSS1," + DataConfigBT1.fPTSS1Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,PTSS1," + DataConfigBT1.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // The two-field name "PSAT,RTKSTAT" moves the rate to the fourth field of this line.
             if (DataConfigBT1.fRTKSTATRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,PSAT,RTKSTAT," + DataConfigBT1.fRTKSTATRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,PSAT,RTKSTAT," + DataConfigBT1.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fRD1Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,D1," + DataConfigBT1.fRD1Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,D1," + DataConfigBT1.fRD1Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fRMCRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPRMC," + DataConfigBT1.fRMCRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPRMC," + DataConfigBT1.fRMCRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fROTRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPROT," + DataConfigBT1.fROTRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPROT," + DataConfigBT1.fROTRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fROXRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,ROX," + DataConfigBT1.fROXRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,ROX," + DataConfigBT1.fROXRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fRRERate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPRRE," + DataConfigBT1.fRRERate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPRRE," + DataConfigBT1.fRRERate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fRTCM3Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,RTCM3," + DataConfigBT1.fRTCM3Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,RTCM3," + DataConfigBT1.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fVTGRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPVTG," + DataConfigBT1.fVTGRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPVTG," + DataConfigBT1.fVTGRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT1.fZDARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPZDA," + DataConfigBT1.fZDARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPZDA," + DataConfigBT1.fZDARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // The baud line is last for this port whenever it is written; a value of zero or below
@@ -541,220 +541,220 @@ namespace CommonCode
             // other ports.
             if (DataConfigBT2.fBin100Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,100," + DataConfigBT2.fBin100Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,100," + DataConfigBT2.fBin100Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin1Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,1," + DataConfigBT2.fBin1Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,1," + DataConfigBT2.fBin1Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin2Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,2," + DataConfigBT2.fBin2Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,2," + DataConfigBT2.fBin2Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin62Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,62," + DataConfigBT2.fBin62Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,62," + DataConfigBT2.fBin62Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin65Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,65," + DataConfigBT2.fBin65Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,65," + DataConfigBT2.fBin65Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin66Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,66," + DataConfigBT2.fBin66Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,66," + DataConfigBT2.fBin66Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin69Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,69," + DataConfigBT2.fBin69Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,69," + DataConfigBT2.fBin69Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin76Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,76," + DataConfigBT2.fBin76Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,76," + DataConfigBT2.fBin76Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin80Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,80," + DataConfigBT2.fBin80Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,80," + DataConfigBT2.fBin80Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin89Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,89," + DataConfigBT2.fBin89Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,89," + DataConfigBT2.fBin89Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin93Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,93," + DataConfigBT2.fBin93Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,93," + DataConfigBT2.fBin93Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin94Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,94," + DataConfigBT2.fBin94Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,94," + DataConfigBT2.fBin94Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin95Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,95," + DataConfigBT2.fBin95Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,95," + DataConfigBT2.fBin95Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin96Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,96," + DataConfigBT2.fBin96Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,96," + DataConfigBT2.fBin96Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin97Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,97," + DataConfigBT2.fBin97Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,97," + DataConfigBT2.fBin97Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin98Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,98," + DataConfigBT2.fBin98Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,98," + DataConfigBT2.fBin98Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fBin99Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JBIN,99," + DataConfigBT2.fBin99Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JBIN,99," + DataConfigBT2.fBin99Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // Text messages follow the binary ones, using the same names as the other two ports,
             // with "D1" written for fRD1Rate.
             if (DataConfigBT2.fCMRRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,CMR," + DataConfigBT2.fCMRRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,CMR," + DataConfigBT2.fCMRRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fDFXRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,DFX," + DataConfigBT2.fDFXRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,DFX," + DataConfigBT2.fDFXRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fHEVRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPHEV," + DataConfigBT2.fHEVRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPHEV," + DataConfigBT2.fHEVRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGGARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGGA," + DataConfigBT2.fGGARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGGA," + DataConfigBT2.fGGARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGLGSVRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GLGSV," + DataConfigBT2.fGLGSVRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GLGSV," + DataConfigBT2.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGLLRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGLL," + DataConfigBT2.fGLLRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGLL," + DataConfigBT2.fGLLRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGNGNSRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GNGNS," + DataConfigBT2.fGNGNSRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GNGNS," + DataConfigBT2.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGNGSARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GNGSA," + DataConfigBT2.fGNGSARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GNGSA," + DataConfigBT2.fGNGSARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGNSRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGNS," + DataConfigBT2.fGNSRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGNS," + DataConfigBT2.fGNSRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGRSRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGRS," + DataConfigBT2.fGRSRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGRS," + DataConfigBT2.fGRSRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGSARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGSA," + DataConfigBT2.fGSARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGSA," + DataConfigBT2.fGSARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGSTRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGST," + DataConfigBT2.fGSTRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGST," + DataConfigBT2.fGSTRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fGSVRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPGSV," + DataConfigBT2.fGSVRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPGSV," + DataConfigBT2.fGSVRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fHDTRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPHDT," + DataConfigBT2.fHDTRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPHDT," + DataConfigBT2.fHDTRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fHPRRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPHPR," + DataConfigBT2.fHPRRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPHPR," + DataConfigBT2.fHPRRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fPASHRRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,PASHR," + DataConfigBT2.fPASHRRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,PASHR," + DataConfigBT2.fPASHRRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fPTSS1Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,PTSS1," + DataConfigBT2.fPTSS1Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,PTSS1," + DataConfigBT2.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // The two-field name "PSAT,RTKSTAT" moves the rate to the fourth field of this line.
             if (DataConfigBT2.fRTKSTATRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,PSAT,RTKSTAT," + DataConfigBT2.fRTKSTATRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,PSAT,RTKSTAT," + DataConfigBT2.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fRD1Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,D1," + DataConfigBT2.fRD1Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,D1," + DataConfigBT2.fRD1Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fRMCRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPRMC," + DataConfigBT2.fRMCRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPRMC," + DataConfigBT2.fRMCRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fROTRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPROT," + DataConfigBT2.fROTRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPROT," + DataConfigBT2.fROTRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fROXRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,ROX," + DataConfigBT2.fROXRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,ROX," + DataConfigBT2.fROXRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fRRERate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPRRE," + DataConfigBT2.fRRERate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPRRE," + DataConfigBT2.fRRERate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fRTCM3Rate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,RTCM3," + DataConfigBT2.fRTCM3Rate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,RTCM3," + DataConfigBT2.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fVTGRate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPVTG," + DataConfigBT2.fVTGRate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPVTG," + DataConfigBT2.fVTGRate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             if (DataConfigBT2.fZDARate > 0)
             {
-                writeConfigStream.WriteLine(methodName + "$JASC,GPZDA," + DataConfigBT2.fZDARate + portSpecifier);
+                writeConfigStream.WriteLine(methodName + "$JASC,GPZDA," + DataConfigBT2.fZDARate.ToString(CultureInfo.InvariantCulture) + portSpecifier);
             }
 
             // The baud line is last for this port whenever it is written; a value of zero or below

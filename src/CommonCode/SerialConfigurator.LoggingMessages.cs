@@ -335,8 +335,8 @@ namespace CommonCode
                 if (bDelay) System.Threading.Thread.Sleep(iPauseTime);
             }
 
-            // The rate is written with the default ToString of the field's type. Whatever text
-            // that produces, for example "1" or "0.2", is sent as the rate field unchanged.
+            // The rate is written with the invariant culture, for example "1" or "0.2", and is sent
+            // as the rate field unchanged.
             if (db.LogMessagesConfig.fBin65Rate > 0)
             {
                 OnWriteLine(strC + "$JBIN,65," + db.LogMessagesConfig.fBin65Rate.ToString(CultureInfo.InvariantCulture) + checksumStr);

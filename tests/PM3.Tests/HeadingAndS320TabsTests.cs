@@ -1,4 +1,7 @@
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CommonCode;
 using Xunit;
@@ -103,6 +106,38 @@ namespace PM3.Tests
             {
                 Assert.Contains(Ui.Grid(view), r => r[0] == "GSM Status:" && r[1] == "REGISTERED,SIGNAL=18");
                 Assert.Contains(Ui.Grid(view), r => r[0] == "Authorized: GSM" && r[1] == "YES");
+            }
+        }
+
+        /// <summary>
+        /// Under a culture with a decimal comma, a fractional Bluetooth port rate still goes out
+        /// as "0.5", both when saved to the receiver and when written to a profile file.
+        /// </summary>
+        [Fact]
+        public void S320BluetoothRateIsWrittenWithAPoint()
+        {
+            GPSDatabase db = GPSDatabase.Instance;
+            db.ControlVersion = "S320 1.0.0";
+            db.OriginalConfigBT1.fGLLRate = 0;
+            db.DataConfigBT1.fGLLRate = 0.5f;
+            var rx = new RecordingStream();
+            string profile = Path.GetTempFileName();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                rx.Connection.Configurator.WriteOutReceiverConfig();
+                db.WriteOutConfigToFile(profile);
+
+                Assert.Contains("$JASC,GPGLL,0.5,BT1", rx.Lines);
+                Assert.Contains("$JASC,GPGLL,0.5,PortBT1", File.ReadAllLines(profile));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                db.ControlVersion = "";
+                db.DataConfigBT1.fGLLRate = 0;
+                File.Delete(profile);
             }
         }
     }
