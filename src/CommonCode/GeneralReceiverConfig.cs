@@ -240,16 +240,14 @@ namespace CommonCode
         public float fApproximateLatitude { get; set; }
         public string ApproximateLatitude
         {
-            get { return fApproximateLatitude.ToString(); }
-            // float.Parse uses cr.defaultNFI, but the getter formats with the current culture.
-            // Under a culture with a comma decimal separator, reading and then writing back may
-            // fail or change the value.
+            get { return fApproximateLatitude.ToString(cr.defaultNFI); }
+            // Both ways use cr.defaultNFI, so the text keeps its decimal point under any culture.
             set { fApproximateLatitude = float.Parse(value, cr.defaultNFI); }
         }
         public float fApproximateLongitude { get; set; }
         public string ApproximateLongitude
         {
-            get { return fApproximateLongitude.ToString(); }
+            get { return fApproximateLongitude.ToString(cr.defaultNFI); }
             set { fApproximateLongitude = float.Parse(value, cr.defaultNFI); }
         }
         /// <summary>
@@ -259,7 +257,7 @@ namespace CommonCode
         private float fFrequencySetup { get; set; }    // the current bit rate
         public string FrequencySetup
         {
-            get { return fFrequencySetup.ToString(); }
+            get { return fFrequencySetup.ToString(cr.defaultNFI); }
             set { fFrequencySetup = float.Parse(value, cr.defaultNFI); }
         }
 

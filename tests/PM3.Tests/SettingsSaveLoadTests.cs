@@ -145,6 +145,31 @@ namespace PM3.Tests
         }
 
         /// <summary>
+        /// Under a culture with a decimal comma, the receiver's approximate position goes into a
+        /// saved profile as the receiver gave it, with points.
+        /// </summary>
+        [Fact]
+        public void ProfileKeepsThePositionUnderACommaCulture()
+        {
+            var rx = new RecordingStream();
+            string profile = Path.GetTempFileName();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                rx.Receive("$>JPOS,51.0421,-114.0719\r\n");
+                db.WriteOutConfigToFile(profile);
+
+                Assert.Equal("$JPOS,51.0421,-114.0719", File.ReadAllLines(profile).Single(l => l.StartsWith("$JPOS")));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(profile);
+            }
+        }
+
+        /// <summary>
         /// From the program's start: Exit and the close box each open the save-settings dialog;
         /// Cancel keeps the main window, Disconnect gives the port its original rates back, closes
         /// the link and returns to the connection dialog, and closing that ends the program.
