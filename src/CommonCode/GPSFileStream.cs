@@ -242,13 +242,13 @@ namespace CommonCode
         public event NewSerialDataEventArgs NewSerialDataReceived;
 
         /// <summary>
-        /// Runs on a background thread until StopReadingDemoData is set; events are raised on this
-        /// thread, not on the UI thread.
+        /// Runs on a background thread until StopReadingDemoData is set or a later Open starts a
+        /// newer reader; events are raised on this thread, not on the UI thread.
         /// </summary>
         private void ReadDemoData()
         {
             //Thread which continuously reads data from the stream and processes it
-            while (!StopReadingDemoData)
+            while (!StopReadingDemoData && ReadDemoDataThread == Thread.CurrentThread)
             {
                 //from the bytestream, read data and read position from the file and send to the GPS.
                 try
@@ -265,12 +265,12 @@ namespace CommonCode
                         // The inner loop rereads the stop flag and the stream on every chunk, so
                         // Close takes effect between reads. It sends the whole stream as fast as
                         // handlers accept it.
-                        while (!StopReadingDemoData && byteStream != null && (bytesRead = byteStream.Read(buf, 0, bufferSize)) > 0)
+                        while (!StopReadingDemoData && ReadDemoDataThread == Thread.CurrentThread && byteStream != null && (bytesRead = byteStream.Read(buf, 0, bufferSize)) > 0)
                         {
                             OnNewSerialDataReceived(buf, bytesRead);
                         }
                         //couldn't read >0 bytes (EOF most likely) - rewind and try again...
-                        if (!(StopReadingDemoData) && byteStream != null && byteStream.Position > 0)
+                        if (!(StopReadingDemoData) && ReadDemoDataThread == Thread.CurrentThread && byteStream != null && byteStream.Position > 0)
                         {
                             // Rewinding at end of stream makes the recording loop forever.
                             // Position > 0 skips the seek on an empty stream. The 100 ms sleep
@@ -287,8 +287,9 @@ namespace CommonCode
             }
             try
             {
-                //close the stream when reading stops
-                byteStream.Close();
+                //close the stream when reading stops, unless a newer reader has taken it over
+                if (ReadDemoDataThread == Thread.CurrentThread)
+                    byteStream.Close();
             }
             catch (Exception)
             {

@@ -315,6 +315,7 @@ namespace PM3.Tests
             connection.Stream.Connected += delegate { connected = true; };
             // Each position in turn with its time of week, as they change.
             var fixes = new List<string>();
+            var readers = new HashSet<Thread>();
             try
             {
                 connection.Stream.Open();
@@ -330,6 +331,14 @@ namespace PM3.Tests
                     }
                     Thread.Sleep(5);
                 }
+
+                // A quick reconnect, here to an unstamped recording, leaves one reader: the one the
+                // second Open starts.
+                connection.Stream.Close();
+                File.WriteAllText(file, "$GPZDA,160000.00,13,12,2026,00,00\r\n");
+                connection.Stream.NewSerialDataReceived += delegate { lock (readers) readers.Add(Thread.CurrentThread); };
+                connection.Stream.Open();
+                Thread.Sleep(1000);
             }
             finally
             {
@@ -339,6 +348,7 @@ namespace PM3.Tests
 
             Assert.True(connected);
             Assert.Equal(new[] { "51.0421 -114.0719 345600.0", "51.0431 -114.0709 345600.4", "51.0421 -114.0719 345600.0" }, fixes);
+            lock (readers) Assert.Single(readers);
         }
 
         /// <summary>
