@@ -236,7 +236,8 @@ namespace PM3.Tests
         /// <summary>
         /// The NTRIP server is refused with the caster's message for a wrong password; with the
         /// right one it turns on the receiver's RTCM3 output and uploads its frames, which a client
-        /// of that mount point receives; disconnecting turns the output off.
+        /// of that mount point receives, and passes on a type without a mount point; disconnecting
+        /// turns the output off.
         /// </summary>
         [Fact]
         public void NtripServerUploadsTheReceiversCorrectionsToTheCaster()
@@ -282,6 +283,13 @@ namespace PM3.Tests
                     Assert.Equal(0xD3, frame[0]);
                     Assert.True(Crc24q(frame, length - 3) == (frame[length - 3] << 16 | frame[length - 2] << 8 | frame[length - 1]),
                         "the caster relayed no whole RTCM3 frame");
+
+                    // CMR frames, which have no mount point here, still reach a later listener
+                    // such as the log.
+                    int cmr = 0;
+                    rx.Connection.Processor.NewCorrectionsData += (s, data, type) => { if (type == MessageType.CMR) cmr++; };
+                    rx.Connection.Stream.WriteLine("$JASC,CMR,1");
+                    Assert.True(Ui.Until(() => cmr > 0), "no CMR frame got past the server");
                 }
                 finally
                 {

@@ -1493,30 +1493,38 @@ namespace PM3.Controls
         {
             if (bStartedServer)
             {
-                // write data to server
-                switch (msgType)
+                // A type without a mount point has no socket, and a dropped caster closes one;
+                // that send fails and is not counted, and the error stays out of the processor.
+                try
                 {
-                    case CommonCode.MessageType.CMR:
-                        {
-                            scktServerCMR.Send(bNewData);
-                            break;
-                        }
-                    case CommonCode.MessageType.ROX:
-                        {
-                            scktServerROX.Send(bNewData);
-                            break;
-                        }
-                    case CommonCode.MessageType.RTCM3:
-                        {
-                            scktServerRTCM3.Send(bNewData);
-                            break;
-                        }
-                    default:
-                        {
-                            break;
-                        }
+                    // write data to server
+                    switch (msgType)
+                    {
+                        case CommonCode.MessageType.CMR:
+                            {
+                                scktServerCMR.Send(bNewData);
+                                break;
+                            }
+                        case CommonCode.MessageType.ROX:
+                            {
+                                scktServerROX.Send(bNewData);
+                                break;
+                            }
+                        case CommonCode.MessageType.RTCM3:
+                            {
+                                scktServerRTCM3.Send(bNewData);
+                                break;
+                            }
+                        default:
+                            {
+                                break;
+                            }
+                    }
+                    lBytesTransmitted += bNewData.Length;
                 }
-                lBytesTransmitted += bNewData.Length;
+                catch (System.Exception)
+                {
+                }
 
             }
         }
