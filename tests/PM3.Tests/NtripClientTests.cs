@@ -87,5 +87,93 @@ namespace PM3.Tests
             Assert.Equal(new[] { "RTCM3", "CMR" }, mounts.Select(m => m.Split(';')[0]));
             Assert.Equal(corrections, rx.Bytes.ToArray());
         }
+
+        /// <summary>
+        /// A caster that refuses the source table and hangs up ends the download with its answer
+        /// shown; in direct IP mode the client connects once, with no source table request, and
+        /// passes the raw stream on to the receiver.
+        /// </summary>
+        [Fact]
+        public void ClientCopesWithARefusalAndWithADirectStream()
+        {
+            byte[] raw = Enumerable.Range(0, 100).Select(i => (byte)i).ToArray();
+            var rx = new ByteRecordingStream();
+            var refusing = new TcpListener(IPAddress.Loopback, 0);
+            var direct = new TcpListener(IPAddress.Loopback, 0);
+            refusing.Start();
+            direct.Start();
+            int connections = 0;
+            var open = new System.Collections.Generic.List<TcpClient>();
+            new Thread(() =>
+            {
+                using (TcpClient c = refusing.AcceptTcpClient())
+                {
+                    c.GetStream().Read(new byte[1024], 0, 1024);
+                    byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 401 Unauthorized\r\n\r\n");
+                    c.GetStream().Write(answer, 0, answer.Length);
+                }
+            }) { IsBackground = true }.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        TcpClient c = direct.AcceptTcpClient();
+                        Interlocked.Increment(ref connections);
+                        lock (open) open.Add(c);
+                        c.GetStream().Write(raw, 0, raw.Length);
+                    }
+                }
+                catch (SocketException)
+                {
+                    // the listener is stopped at the end
+                }
+            }) { IsBackground = true }.Start();
+
+            string responses = null;
+            Exception failure = null;
+            var user = new Thread(() =>
+            {
+                try
+                {
+                    var control = new NtripClientControl(rx.Connection);
+                    Ui.Find<TextBox>(control, "textBoxClientIPAddress").Text = "127.0.0.1";
+                    Ui.Find<TextBox>(control, "textBoxClientPort").Text = ((IPEndPoint)refusing.LocalEndpoint).Port.ToString();
+                    Ui.Click(control, "buttonDownloadSourceTable");
+                    responses = Ui.Find<TextBox>(control, "textBoxResponses").Text;
+
+                    Ui.Find<CheckBox>(control, "checkBoxDirectIP").Checked = true;
+                    Ui.Find<TextBox>(control, "textBoxClientPort").Text = ((IPEndPoint)direct.LocalEndpoint).Port.ToString();
+                    Ui.Find<ComboBox>(control, "comboBoxMountPoints").Text = "";
+                    Ui.Click(control, "buttonStartNTRIPClient");
+                    var clock = Stopwatch.StartNew();
+                    while (rx.Bytes.Count < raw.Length && clock.ElapsedMilliseconds < 10000)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    Ui.Click(control, "buttonStartNTRIPClient");
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+            });
+            user.IsBackground = true;
+            user.SetApartmentState(ApartmentState.STA);
+            user.Start();
+            bool finished = user.Join(30000);
+            refusing.Stop();
+            direct.Stop();
+            lock (open) open.ForEach(c => c.Close());
+            Assert.True(finished, "the NTRIP client did not finish within 30 s");
+            if (failure != null)
+                throw new Exception("NTRIP client failed", failure);
+
+            Assert.Contains("Unknown: HTTP/1.1 401 Unauthorized", responses);
+            Assert.Equal(raw, rx.Bytes.ToArray());
+            Assert.Equal(1, connections);
+        }
     }
 }

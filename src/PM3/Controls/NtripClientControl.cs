@@ -785,9 +785,9 @@ namespace PM3.Controls
         {
             textBoxResponses.Text = "";
 
-            // prompt to download source table if mount point empty
+            // prompt to download source table if mount point empty; direct IP uses no mount point
             // no mount points downloaded - do it first
-            if ((comboBoxMountPoints.Text == null) || (comboBoxMountPoints.Text.Length == 0))
+            if (!checkBoxDirectIP.Checked && ((comboBoxMountPoints.Text == null) || (comboBoxMountPoints.Text.Length == 0)))
             {
                 // Downloading the source table fills the list and selects its first entry, so the
                 // start below has a mount point to use.
@@ -1080,9 +1080,9 @@ namespace PM3.Controls
             bool bStreamEnd = false;
             string responseData = "";
 
-            // Stops only when "ENDSOURCETABLE" appears. The test runs on the accumulated text
-            // rather than on each chunk, so the marker is still found when it is split across two
-            // reads.
+            // Stops when "ENDSOURCETABLE" appears, or when the caster closes the connection
+            // without it, as after an error. The test runs on the accumulated text rather than on
+            // each chunk, so the marker is still found when it is split across two reads.
             while (!bStreamEnd)
             {
                 // wait for caster to respond
@@ -1104,6 +1104,10 @@ namespace PM3.Controls
                 responseData += s;
 
                 if (responseData.Contains("ENDSOURCETABLE"))
+                {
+                    bStreamEnd = true;
+                }
+                else if (scktClient.Poll(0, SelectMode.SelectRead) && scktClient.Available == 0)
                 {
                     bStreamEnd = true;
                 }
