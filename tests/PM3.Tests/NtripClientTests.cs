@@ -40,48 +40,29 @@ namespace PM3.Tests
 
                 // The control's socket calls block its thread (the source table is read until
                 // ENDSOURCETABLE comes), so it runs on a thread of its own with a time limit.
-                Exception failure = null;
-                var user = new Thread(() =>
+                AsUser(() =>
                 {
+                    var control = new NtripClientControl(rx.Connection);
+                    Ui.Find<TextBox>(control, "textBoxClientIPAddress").Text = "127.0.0.1";
+                    Ui.Find<TextBox>(control, "textBoxClientPort").Text = caster.Port.ToString();
+                    Ui.Find<TextBox>(control, "textBoxClientUsername").Text = "user";
+                    Ui.Find<TextBox>(control, "textBoxClientPassword").Text = "pass";
+                    Ui.Find<ComboBox>(control, "comboBoxSendGGA").SelectedIndex = 0;
+                    Ui.Click(control, "buttonDownloadSourceTable");
+                    mounts = Ui.Find<ComboBox>(control, "comboBoxMountPoints").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+
+                    Ui.Click(control, "buttonStartNTRIPClient");
                     try
                     {
-                        var control = new NtripClientControl(rx.Connection);
-                        Ui.Find<TextBox>(control, "textBoxClientIPAddress").Text = "127.0.0.1";
-                        Ui.Find<TextBox>(control, "textBoxClientPort").Text = caster.Port.ToString();
-                        Ui.Find<TextBox>(control, "textBoxClientUsername").Text = "user";
-                        Ui.Find<TextBox>(control, "textBoxClientPassword").Text = "pass";
-                        Ui.Find<ComboBox>(control, "comboBoxSendGGA").SelectedIndex = 0;
-                        Ui.Click(control, "buttonDownloadSourceTable");
-                        mounts = Ui.Find<ComboBox>(control, "comboBoxMountPoints").Items.Cast<object>().Select(o => o.ToString()).ToArray();
-
-                        Ui.Click(control, "buttonStartNTRIPClient");
-                        try
-                        {
-                            upload.Write(corrections, 0, corrections.Length);
-                            var clock = Stopwatch.StartNew();
-                            while (rx.Bytes.Count < corrections.Length && clock.ElapsedMilliseconds < 10000)
-                            {
-                                Application.DoEvents();
-                                Thread.Sleep(50);
-                            }
-                        }
-                        finally
-                        {
-                            if (Ui.Find<Button>(control, "buttonStartNTRIPClient").Text == "Disconnect Client")
-                                Ui.Click(control, "buttonStartNTRIPClient");
-                        }
+                        upload.Write(corrections, 0, corrections.Length);
+                        PumpUntil(rx, corrections.Length);
                     }
-                    catch (Exception e)
+                    finally
                     {
-                        failure = e;
+                        if (Ui.Find<Button>(control, "buttonStartNTRIPClient").Text == "Disconnect Client")
+                            Ui.Click(control, "buttonStartNTRIPClient");
                     }
                 });
-                user.IsBackground = true;
-                user.SetApartmentState(ApartmentState.STA);
-                user.Start();
-                Assert.True(user.Join(30000), "the NTRIP client did not finish within 30 s");
-                if (failure != null)
-                    throw new Exception("NTRIP client failed", failure);
             }
 
             Assert.Equal(new[] { "RTCM3", "CMR" }, mounts.Select(m => m.Split(';')[0]));
@@ -132,10 +113,9 @@ namespace PM3.Tests
             }) { IsBackground = true }.Start();
 
             string responses = null;
-            Exception failure = null;
-            var user = new Thread(() =>
+            try
             {
-                try
+                AsUser(() =>
                 {
                     var control = new NtripClientControl(rx.Connection);
                     Ui.Find<TextBox>(control, "textBoxClientIPAddress").Text = "127.0.0.1";
@@ -147,13 +127,34 @@ namespace PM3.Tests
                     Ui.Find<TextBox>(control, "textBoxClientPort").Text = ((IPEndPoint)direct.LocalEndpoint).Port.ToString();
                     Ui.Find<ComboBox>(control, "comboBoxMountPoints").Text = "";
                     Ui.Click(control, "buttonStartNTRIPClient");
-                    var clock = Stopwatch.StartNew();
-                    while (rx.Bytes.Count < raw.Length && clock.ElapsedMilliseconds < 10000)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
+                    PumpUntil(rx, raw.Length);
                     Ui.Click(control, "buttonStartNTRIPClient");
+                });
+            }
+            finally
+            {
+                refusing.Stop();
+                direct.Stop();
+                lock (open) open.ForEach(c => c.Close());
+            }
+
+            Assert.Contains("Unknown: HTTP/1.1 401 Unauthorized", responses);
+            Assert.Equal(raw, rx.Bytes.ToArray());
+            Assert.Equal(1, connections);
+        }
+
+        /// <summary>
+        /// Runs the user's steps on a thread of its own, as the control's socket calls block the
+        /// thread that makes them, and fails if they take more than 30 s or throw.
+        /// </summary>
+        private static void AsUser(Action steps)
+        {
+            Exception failure = null;
+            var user = new Thread(() =>
+            {
+                try
+                {
+                    steps();
                 }
                 catch (Exception e)
                 {
@@ -163,17 +164,20 @@ namespace PM3.Tests
             user.IsBackground = true;
             user.SetApartmentState(ApartmentState.STA);
             user.Start();
-            bool finished = user.Join(30000);
-            refusing.Stop();
-            direct.Stop();
-            lock (open) open.ForEach(c => c.Close());
-            Assert.True(finished, "the NTRIP client did not finish within 30 s");
+            Assert.True(user.Join(30000), "the NTRIP client did not finish within 30 s");
             if (failure != null)
                 throw new Exception("NTRIP client failed", failure);
+        }
 
-            Assert.Contains("Unknown: HTTP/1.1 401 Unauthorized", responses);
-            Assert.Equal(raw, rx.Bytes.ToArray());
-            Assert.Equal(1, connections);
+        /// <summary>Runs the control's timers until the receiver has this many bytes, or 10 s pass.</summary>
+        private static void PumpUntil(ByteRecordingStream rx, int count)
+        {
+            var clock = Stopwatch.StartNew();
+            while (rx.Bytes.Count < count && clock.ElapsedMilliseconds < 10000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
         }
     }
 }
